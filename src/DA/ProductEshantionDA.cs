@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using Dapper;
+using SoldeNia.MODEL.DATA;
+
+namespace SoldeNia.MODEL.DA
+{
+    public  class ProductEshantionDA
+    {
+        private string _ConSTR;
+
+        public ProductEshantionDA()
+        {
+            _ConSTR = ConfigurationManager.ConnectionStrings["MyConstring"].ConnectionString;
+        }
+
+        public List<ProductEshantionDATA> FindAllProductEshantion(String Criteria)
+        {
+            var _ProductEshantionItemsDA=new ProductEshantionItemsDA();
+           
+            var ProductMainGroupList = new List<ProductEshantionDATA>();
+            try
+            {
+
+                using (IDbConnection db = new SqlConnection(_ConSTR))
+                {
+                    String query =
+                        @"SELECT  ProductEshantionId,AnbarId,ProductId,Few  FROM   dbo.ProductEshantion " + Criteria;
+
+                    ProductMainGroupList = db.Query<ProductEshantionDATA>(query).ToList();
+                }
+
+                
+            }
+            catch (Exception ExceptionEroor)
+            {
+            }
+            for (int i = 0; i < ProductMainGroupList.Count; i++)
+            {
+             
+                ProductMainGroupList[i].TheProductEshantionItems =_ProductEshantionItemsDA.FindAllProductEshantionItems(ProductMainGroupList[i].ProductEshantionId);
+                    
+            }
+
+            return ProductMainGroupList;
+        }
+    }
+}
