@@ -16,7 +16,7 @@ namespace SoldeNia
     [WebService(Namespace = "http://tempuri.org/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
     [System.ComponentModel.ToolboxItem(false)]
-    public class SoldeNia : System.Web.Services.WebService
+    public class SoldeNiaService : System.Web.Services.WebService
     {
 
         [WebMethod]

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="SoldeNia.asmx.cs" Class="SoldeNia.SoldeNiaService" %>
