@@ -319,12 +319,18 @@ public class Session
         }
     }
 
-    private static string DeclaredType(SqliteDataReader reader, int ordinal)
+    /// <summary>The declared type of a table column, such as decimal(18,2); an expression has
+    /// none, and Column.For works its type out from the values instead.</summary>
+    private string DeclaredType(SqliteDataReader reader, int ordinal)
     {
-        // The declared type of a table column; an expression has none (SQLite then names the
-        // storage class of the current row, which Column.For works out from the values instead).
         var schema = reader.GetColumnSchema()[ordinal];
-        return schema.BaseColumnName != null ? reader.GetDataTypeName(ordinal) : null;
+        if (schema.BaseColumnName == null) return null;
+        using var command = Connection.CreateCommand();
+        command.Transaction = _transaction;
+        command.CommandText = "select type from pragma_table_info($table) where name = $column";
+        command.Parameters.AddWithValue("$table", schema.BaseTableName);
+        command.Parameters.AddWithValue("$column", schema.BaseColumnName);
+        return command.ExecuteScalar() as string;
     }
 
     private void TransactionManager(byte[] body, TdsWriter reply)

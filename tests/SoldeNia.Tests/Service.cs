@@ -119,5 +119,9 @@ public class ServiceCollection : ICollectionFixture<Service> { }
 public static class Xml
 {
     public static string Get(this XElement element, string name) => element.Element(Service.Ns + name)?.Value;
-    public static List<XElement> Items(this XElement element) => element.Elements().ToList();
+    /// <summary>Each item of a list result as its fields' values joined by "|".</summary>
+    public static string[] Rows(this XElement list, params string[] fields) =>
+        list.Elements().Select(item => item.Row(fields)).ToArray();
+    public static string Row(this XElement item, params string[] fields) =>
+        string.Join("|", fields.Select(f => item.Get(f)));
 }

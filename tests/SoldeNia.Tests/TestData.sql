@@ -1,4 +1,57 @@
 -- Test data for the tests of the running service.
 INSERT INTO dbo.Banks (BankName) VALUES (N'Melli');
-INSERT INTO dbo.Banks (BankName) VALUES (N'Saderat')
+INSERT INTO dbo.Banks (BankName) VALUES (N'Saderat');
+INSERT INTO dbo.BankAccounts (BankId, CustomerId, BranchName, BranchNumber, AccountNumber, Col_Code, Moien_Code, Tafzili_Code, Jari_Hasaneh, Description, Pos_Connected, IsActive, CartNumber, SahebHesab, HasShaba, Shaba)
+    VALUES (1, 0, N'Central', N'101', N'1111', N'101', N'0001', N'0001', 1, N'main account', 1, 1, N'6037', N'Company', 1, N'IR01');
+INSERT INTO dbo.BankAccounts (BankId, CustomerId, BranchName, BranchNumber, AccountNumber, Col_Code, Moien_Code, Tafzili_Code, Jari_Hasaneh, IsActive)
+    VALUES (2, 0, N'North', N'202', N'2222', N'101', N'0001', N'0002', 0, 1);
+INSERT INTO dbo.BankAccounts (BankId, CustomerId, BranchName, AccountNumber) VALUES (1, 1, N'Customer branch', N'3333');
+INSERT INTO dbo.AdjustmentType (AdjustmentTypeName) VALUES (N'Discount');
+INSERT INTO dbo.AdjustmentType (AdjustmentTypeName) VALUES (N'Charge');
+INSERT INTO dbo.Adjustment (AdjustmentTypeId, SarfaslId, AdjustmentName, AdjustmentAliasName, IsPercent, BaseValue) VALUES (1, 7, N'Cash discount', N'CD', 1, 2.5);
+INSERT INTO dbo.Adjustment (AdjustmentTypeId, SarfaslId, AdjustmentName, AdjustmentAliasName, IsPercent, BaseValue) VALUES (2, 8, N'Transport', N'TR', 0, 15000);
+INSERT INTO dbo.Anbar (AnbarName, Description, AnbarAddress) VALUES (N'Main store', N'central', N'Tehran');
+INSERT INTO dbo.Anbar (AnbarName, Description, AnbarAddress) VALUES (N'Car store', N'van', N'Karaj');
+INSERT INTO dbo.SellType (SellTypeName) VALUES (N'Retail');
+INSERT INTO dbo.SellType (SellTypeName) VALUES (N'Wholesale');
+INSERT INTO dbo.Pro_SellType (ProductId, SellTypeId, Price) VALUES (1, 1, 12000);
+INSERT INTO dbo.Pro_SellType (ProductId, SellTypeId, Price) VALUES (1, 2, 11000);
+INSERT INTO dbo.Pro_SellType (ProductId, SellTypeId, Price) VALUES (2, 1, 50000);
+INSERT INTO dbo.UOM (UOMName) VALUES (N'Piece');
+INSERT INTO dbo.UOM (UOMName) VALUES (N'Box');
+INSERT INTO dbo.Pro_UOM (ProductId, UOMId, ConvertionFactor, SalePrice, ProductCode, MasrafkonandehPrice, PercentDiscount) VALUES (1, 2, 12, 140000, N'P1-BOX', 150000, 3);
+INSERT INTO dbo.Pro_UOM (ProductId, UOMId, ConvertionFactor, SalePrice, ProductCode, MasrafkonandehPrice, PercentDiscount) VALUES (2, 2, 6, 290000, N'P2-BOX', 300000, 0);
+INSERT INTO dbo.Status (StatusName) VALUES (N'Confirmed');
+INSERT INTO dbo.Status (StatusName) VALUES (N'Draft');
+INSERT INTO dbo.Users (UserName, UserPassword, SuperVisor, IsActive) VALUES (N'admin', N'secret', 1, 1);
+INSERT INTO dbo.Users (UserName, UserPassword, SuperVisor, IsActive) VALUES (N'seller', N'word', 0, 1);
+INSERT INTO dbo.AndroidMasir (MasirCode, MasirName, MasirAliasName, Description, IsActive) VALUES (N'M1', N'North route', N'N', N'first', 1);
+INSERT INTO dbo.AndroidMasir (MasirCode, MasirName, MasirAliasName, Description, IsActive) VALUES (N'M2', N'South route', N'S', N'second', 0);
+INSERT INTO dbo.NoSefareshOfCustomerReason (Reason) VALUES (N'Enough stock');
+INSERT INTO dbo.NoSefareshOfCustomerReason (Reason) VALUES (N'No money');
+INSERT INTO dbo.NovisitOfCustomerReason (Reason) VALUES (N'Shop closed');
+INSERT INTO dbo.NovisitOfCustomerReason (Reason) VALUES (N'Owner away');
+INSERT INTO dbo.DiscountInSeasons (DiscountType, DiscountTypeValue, FromDate, ToDate, DiscountPercent, DiscountTypeValueText, DiscountTypeText, IsActive)
+    VALUES (1, 2, '2026-03-21 00:00:00', '2026-04-20 00:00:00', 5.5, N'Group 2', N'Group', 1);
+INSERT INTO dbo.DiscountInSeasons (DiscountType, DiscountTypeValue, FromDate, ToDate, DiscountPercent, DiscountTypeValueText, DiscountTypeText, IsActive)
+    VALUES (2, 1, '2026-06-01 00:00:00', '2026-06-30 00:00:00', 10, N'Product 1', N'Product', 0);
+INSERT INTO dbo.ProductMainGroup (ProductMainGroupName) VALUES (N'Food');
+INSERT INTO dbo.ProductMainGroup (ProductMainGroupName) VALUES (N'Drinks');
+INSERT INTO dbo.ProductSubGroup (ProductMainGroupId, ProductSubGroupName) VALUES (1, N'Rice');
+INSERT INTO dbo.ProductSubGroup (ProductMainGroupId, ProductSubGroupName) VALUES (2, N'Tea');
+INSERT INTO dbo.Product (ProductSubGroupId, UOMId, ProductCode, ProductName, AvePurchasePrice, PurchasePrice, SalePrice, MasrafkonandehPrice, IsActive, Model, P_Country, Description, LastSalePrice, Include_MaliatAvarez, Maliat, Avarez, PercentDiscount, PhiTamamShodehAfterMaliatAvarez, Vazn, Picture, ForceDiscountByValue, DiscountValue)
+    VALUES (1, 1, N'P1', N'Rice 1kg', 9500, 10000, 12000, 13000, 1, N'R1', N'Iran', N'long grain', 11800, 1, 6, 3, 2, 13080, 1.000, X'89504E470D0A1A0A', 0, 0);
+INSERT INTO dbo.Product (ProductSubGroupId, UOMId, ProductCode, ProductName, SalePrice, MasrafkonandehPrice, IsActive, ForceDiscountByValue, DiscountValue)
+    VALUES (2, 1, N'P2', N'Tea 500g', 50000, 52000, 1, 1, 1500);
+INSERT INTO dbo.Product_Anbar (ProductId, AnbarId, Exist) VALUES (1, 1, 100);
+INSERT INTO dbo.Product_Anbar (ProductId, AnbarId, Exist) VALUES (1, 2, 20);
+INSERT INTO dbo.Product_Anbar (ProductId, AnbarId, Exist) VALUES (2, 1, 40.5);
+INSERT INTO dbo.ProductCodes (ProductId, AnbarId, ProductCode) VALUES (1, 1, N'6260001');
+INSERT INTO dbo.ProductCodes (ProductId, AnbarId, ProductCode) VALUES (2, 1, N'6260002');
+INSERT INTO dbo.ProductEshantion (AnbarId, ProductId, Few) VALUES (1, 1, 10);
+INSERT INTO dbo.ProductEshantionItems (ProductEshantionId, AnbarId, ProductId, Few) VALUES (1, 1, 2, 1);
+INSERT INTO dbo.ProductEshantionItems (ProductEshantionId, AnbarId, ProductId, Few) VALUES (1, 1, 1, 2);
+INSERT INTO dbo.AndroidVasetehProductPermisions (VasetehId, PermisionType, PermisionId) VALUES (10, 1, 1);
+INSERT INTO dbo.AndroidVasetehProductPermisions (VasetehId, PermisionType, PermisionId) VALUES (10, 2, 2);
+INSERT INTO dbo.AndroidVasetehProductPermisions (VasetehId, PermisionType, PermisionId) VALUES (11, 1, 2);
 GO
