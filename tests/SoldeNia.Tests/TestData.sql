@@ -55,3 +55,48 @@ INSERT INTO dbo.AndroidVasetehProductPermisions (VasetehId, PermisionType, Permi
 INSERT INTO dbo.AndroidVasetehProductPermisions (VasetehId, PermisionType, PermisionId) VALUES (10, 2, 2);
 INSERT INTO dbo.AndroidVasetehProductPermisions (VasetehId, PermisionType, PermisionId) VALUES (11, 1, 2);
 GO
+-- Devices, visitors, routes and customers (J4 to J8)
+INSERT INTO dbo.AndroidDevices (AndroidDeviceId, TabadolKey, Lastlatitude, Lastlongitude) VALUES (N'dev-1', N'key-1', 35.7, 51.4);
+INSERT INTO dbo.AndroidDevices (AndroidDeviceId, TabadolKey, Lastlatitude, Lastlongitude) VALUES (N'dev-2', N'key-2', 32.65, 51.67);
+INSERT INTO dbo.AndroidDevicesPermision (VasetehId, NewInvoice, EditInvoice, DeleteInvoice, NewInvoiceY, EditInvoiceY, DeleteInvoiceY, NewPreInvoice, EditPreInvoice, DeletePreInvoice,
+    NewGetFromCustomer, EditGetFromCustomer, DeleteGetFromCustomer, ChangeSalePrice, MoavvaghCustomer, MojodiAnbar, PrintMandehOnPrint, HavalehAnbar, ManualEshantion)
+    VALUES (10, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0, 1, 0);
+INSERT INTO dbo.Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Address, OfficeTel, ContactDate, Etebar, FactOutOfEtebar, FirstBedBes, IsActive, Kharid, InBlackList, SellTypeId, MasirId, Latitude, Longitude)
+    VALUES (N'1001', N'Ali', N'Rezaei', N'Ali Rezaei', N'103', N'0001', N'0001', N'Tehran', N'021-1', '2026-01-05 00:00:00', 5000000, 1, 0, 1, 1, 0, 1, 1, 35.1, 51.1);
+INSERT INTO dbo.Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, Etebar, FactOutOfEtebar, FirstBedBes, IsActive, Kharid, InBlackList, MasirId)
+    VALUES (N'1002', N'Sara', N'Karimi', N'Sara Karimi', N'103', N'0001', N'0002', 2000000, 0, 100, 1, 1, 0, 2);
+INSERT INTO dbo.Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, IsActive, Kharid, InBlackList, MasirId)
+    VALUES (N'1003', N'Reza', N'Inactive', N'Reza Inactive', N'103', N'0001', N'0003', 0, 1, 0, 1);
+INSERT INTO dbo.Customer (CustomerCode, FirstName, LastName, FullName, Col_Code_Bed, Moien_Code_Bed, Tafzili_Code_Bed, IsActive, Kharid, InBlackList, MasirId)
+    VALUES (N'1004', N'Nima', N'Blacklisted', N'Nima Blacklisted', N'103', N'0001', N'0004', 1, 1, 1, 1);
+INSERT INTO dbo.Customer (CustomerId, CustomerCode, FirstName, LastName, FullName, IsActive, Kharid, InBlackList) VALUES (10, N'2010', N'Hamid', N'Visitor', N'Hamid Visitor', 1, 0, 0);
+INSERT INTO dbo.Customer (CustomerId, CustomerCode, FirstName, LastName, FullName, IsActive, Kharid, InBlackList) VALUES (11, N'2011', N'Mina', N'Seller', N'Mina Seller', 1, 0, 0);
+INSERT INTO dbo.VisitorsOfTablet (VisitorId, AnbarIdForSard, Sahmiyeh, CanGetAllMasirInWeek, ShowMandehOfCustomerInPrint, IsActive, PrimaryUpdateProduct, EtebarOfVisitor, OutOfEtebar, CanDeleteInvoice, CanEditInvoice)
+    VALUES (10, 2, 1.5, 1, 0, 1, 1, 9000000, 0, 1, 0);
+INSERT INTO dbo.VisitorsOfTablet (VisitorId, AnbarIdForSard, Sahmiyeh, CanGetAllMasirInWeek, ShowMandehOfCustomerInPrint, IsActive, PrimaryUpdateProduct, EtebarOfVisitor, OutOfEtebar, CanDeleteInvoice, CanEditInvoice)
+    VALUES (11, 1, 2, 0, 1, 0, 0, 0, 1, 0, 1);
+INSERT INTO dbo.Android_VisitorMasir (VasetehId, MasirId) VALUES (10, 1);
+INSERT INTO dbo.Android_VisitorMasir (VasetehId, MasirId) VALUES (10, 2);
+INSERT INTO dbo.Android_VisitorMasir (VasetehId, MasirId) VALUES (11, 2);
+INSERT INTO dbo.AndroidVisitorMasirInWeek (VisitorId, DayIndex) VALUES (10, 2);
+INSERT INTO dbo.AndroidVisitorMasirInWeek (VisitorId, DayIndex) VALUES (10, 3);
+INSERT INTO dbo.AndroidVisitorMasirInWeekItems (AndroidVisitorMasirInWeekId, MasirId) VALUES (1, 1);
+INSERT INTO dbo.AndroidVisitorMasirInWeekItems (AndroidVisitorMasirInWeekId, MasirId) VALUES (1, 2);
+INSERT INTO dbo.AndroidVisitorMasirInWeekItems (AndroidVisitorMasirInWeekId, MasirId) VALUES (2, 2);
+INSERT INTO dbo.AndroidCustomerInWeek (VisitorId, DayIndex) VALUES (10, 2);
+INSERT INTO dbo.AndroidCustomerInWeek (VisitorId, DayIndex) VALUES (10, 4);
+INSERT INTO dbo.AndroidCustomerInWeekItems (AndroidCustomerInWeekId, CustomerId) VALUES (1, 1);
+INSERT INTO dbo.AndroidCustomerInWeekItems (AndroidCustomerInWeekId, CustomerId) VALUES (1, 2);
+INSERT INTO dbo.AndroidCustomerInWeekItems (AndroidCustomerInWeekId, CustomerId) VALUES (2, 2);
+INSERT INTO dbo.Sarfasl (Col_Code, Moien_Code, Tafzili_Code, SarfaslCode, SarfaslName) VALUES (N'103', N'', N'', N'103', N'Debtors');
+INSERT INTO dbo.Sarfasl (Col_Code, Moien_Code, Tafzili_Code, SarfaslCode, SarfaslName) VALUES (N'103', N'0001', N'', N'1030001', N'Customers');
+INSERT INTO dbo.Sarfasl (Col_Code, Moien_Code, Tafzili_Code, SarfaslCode, SarfaslName, Description) VALUES (N'103', N'0001', N'0001', N'10300010001', N'Ali Rezaei', N'1');
+INSERT INTO dbo.Sarfasl (Col_Code, Moien_Code, Tafzili_Code, SarfaslCode, SarfaslName, Description) VALUES (N'103', N'0001', N'0002', N'10300010002', N'Sara Karimi', N'2');
+INSERT INTO dbo.Sanad (SanadDate, SanadNumber1, SanadNumber2, StatusId) VALUES ('2026-01-10 00:00:00', 1, 0, 1);
+INSERT INTO dbo.Sanad (SanadDate, SanadNumber1, SanadNumber2, StatusId) VALUES ('2026-01-20 00:00:00', 2, 1, 1);
+INSERT INTO dbo.Sanad (SanadDate, SanadNumber1, SanadNumber2, StatusId) VALUES ('2026-01-25 00:00:00', 3, 0, 0);
+INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, CommentLine, Bed, Bes) VALUES (1, N'103', N'0001', N'0001', N'Invoice 1', 1000000, 0);
+INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, CommentLine, Bed, Bes) VALUES (2, N'103', N'0001', N'0001', N'Receipt', 0, 1500000);
+INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, CommentLine, Bed, Bes) VALUES (3, N'103', N'0001', N'0001', N'Draft voucher', 999, 0);
+INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, CommentLine, Bed, Bes) VALUES (1, N'103', N'0001', N'0002', N'Invoice 2', 250000, 0);
+GO
