@@ -40,14 +40,14 @@ public class CatalogueTests(Service service)
     [Fact]
     public void ProductsPricesAndStockComeFromTheStore()
     {
-        Assert.Equal(new[] { "1|1|1|P1|Rice 1kg|12000.00|13080.00|true", "1|2|1|P1|Rice 1kg|12000.00|13080.00|true", "2|1|2|P2|Tea 500g|50000.00|0|true" },
+        Assert.Equal(new[] { "1|1|1|P1|Rice 1kg|12000.00|13080.00|true", "1|2|1|P1|Rice 1kg|12000.00|13080.00|true", "2|1|2|P2|Tea 500g|50000.00|0|true", "2|2|2|P2|Tea 500g|50000.00|0|true" },
             service.Call("FindAllProduct", ("Criteria", "")).Rows("ProductId", "AnbarId", "ProductSubGroupId", "ProductCode", "ProductName", "SalePrice", "PhiTamamShodehAfterMaliatAvarez", "IsActive"));
         Assert.Equal(new[] { "1|Food", "2|Drinks" }, service.Call("FindAllProductMainGroup", ("Criteria", "")).Rows("ProductMainGroupId", "ProductMainGroupName"));
         Assert.Equal(new[] { "2|2|Tea" },
             service.Call("FindAllProductSubGroup", ("Criteria", " Where ProductMainGroupId=2")).Rows("ProductMainGroupId", "ProductSubGroupId", "ProductSubGroupName"));
         Assert.Equal(new[] { "1|1|1|6260001", "2|2|1|6260002" }, service.Call("FindAllProductCodes", ("Criteria", "")).Rows("ProductCodeId", "ProductId", "AnbarId", "ProductCode"));
-        Assert.Equal(new[] { "1|1|1|100.000", "2|1|2|20.000", "3|2|1|40.500" },
-            service.Call("FindAllProduct_Anbar", ("Criteria", "")).Rows("Product_AnbarId", "ProductId", "AnbarId", "Exist"));
+        Assert.Equal(new[] { "3|2|1|40.500", "4|2|2|5.000" },
+            service.Call("FindAllProduct_Anbar", ("Criteria", " WHERE dbo.Product.ProductId=2")).Rows("Product_AnbarId", "ProductId", "AnbarId", "Exist"));
         Assert.Equal("40.500", service.Call("GetExistOfProduct", ("AnbarId", 1), ("ProductId", 2)).Value);
         Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A },
             Convert.FromBase64String(service.Call("GetProductPictureById", ("ProductId", 1)).Value));

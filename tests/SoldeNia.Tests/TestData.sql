@@ -46,6 +46,7 @@ INSERT INTO dbo.Product (ProductSubGroupId, UOMId, ProductCode, ProductName, Sal
 INSERT INTO dbo.Product_Anbar (ProductId, AnbarId, Exist) VALUES (1, 1, 100);
 INSERT INTO dbo.Product_Anbar (ProductId, AnbarId, Exist) VALUES (1, 2, 20);
 INSERT INTO dbo.Product_Anbar (ProductId, AnbarId, Exist) VALUES (2, 1, 40.5);
+INSERT INTO dbo.Product_Anbar (ProductId, AnbarId, Exist) VALUES (2, 2, 5);
 INSERT INTO dbo.ProductCodes (ProductId, AnbarId, ProductCode) VALUES (1, 1, N'6260001');
 INSERT INTO dbo.ProductCodes (ProductId, AnbarId, ProductCode) VALUES (2, 1, N'6260002');
 INSERT INTO dbo.ProductEshantion (AnbarId, ProductId, Few) VALUES (1, 1, 10);
@@ -99,4 +100,38 @@ INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, Commen
 INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, CommentLine, Bed, Bes) VALUES (2, N'103', N'0001', N'0001', N'Receipt', 0, 1500000);
 INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, CommentLine, Bed, Bes) VALUES (3, N'103', N'0001', N'0001', N'Draft voucher', 999, 0);
 INSERT INTO dbo.SanadDetail (SanadId, Col_Code, Moien_Code, Tafzili_Code, CommentLine, Bed, Bes) VALUES (1, N'103', N'0001', N'0002', N'Invoice 2', 250000, 0);
+GO
+-- Invoices, cheques, voucher invoices and settings (J9 to J18)
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (101, 1, N'F', 101, '2026-02-01 00:00:00', 1101, 500, 100, 0, 0, 10, 9, 3, 0);
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (102, 1, N'F', 102, '2026-03-01 00:00:00', 1102, 300, 100, 0, 0, 10, 9, 3, NULL);
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (103, 1, N'F', 103, '2026-03-05 00:00:00', 1103, 200, 100, 0, 0, 10, 9, 3, 1);
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (104, 1, N'F', 104, '2026-03-10 00:00:00', 1104, 0, 100, 0, 0, 10, 9, 3, 0);
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (105, 1, N'K', 105, '2026-03-15 00:00:00', 1105, 100, 100, 0, 0, 10, 9, 3, 0);
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (106, 2, N'F', 106, '2026-04-01 00:00:00', 1106, 50, 100, 0, 0, 10, 9, 3, 0);
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (107, 2, N'F', 107, '2026-04-02 00:00:00', 1107, 0, 100, 0, 0, 10, 9, 3, 0);
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (108, 2, N'F', 108, '2026-04-03 00:00:00', 1108, 0, 100, 0, 0, 10, 9, 3, 0);
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (109, 2, N'F', 109, '2026-04-04 00:00:00', 1109, 0, 100, 0, 0, 10, 9, 3, 0);
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (110, 2, N'F', 110, '2026-04-05 00:00:00', 1110, 0, 100, 0, 0, 10, 9, 3, 0);
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (111, 2, N'F', 111, '2026-04-06 00:00:00', 1111, 0, 100, 0, 0, 10, 9, 3, 0);
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (112, 2, N'F', 112, '2026-04-07 00:00:00', 1112, 0, 100, 0, 0, 10, 9, 3, 0);
+INSERT INTO dbo.Invoice (InvoiceId, CustomerId, InvoiceType, InvoiceNumber, InvoiceDate, TotalPrice, FNesieh, FNaghd, Fcart, FCheck, TotalDiscount, SumMaliat, SumAvarez, TasviehShodeh) VALUES (113, 2, N'F', 113, '2026-04-08 00:00:00', 1113, 0, 100, 0, 0, 10, 9, 3, 0);
+INSERT INTO dbo.InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, SubTotalPrice, DiscountPercent, DiscountValue, TotalPrice, Description, PurchasePrice, AvePurchasePrice, VasetehId, Porsant, SahmVaseteh, Maliat, Avarez)
+    VALUES (101, 1, 1, N'P1', 2, 1, 12, 1, 140000, 140000, 0, 0, 140000, N'box of rice', 100000, 95000, 10, 1, 2, 3, 4);
+INSERT INTO dbo.InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, TotalPrice) VALUES (102, 1, 2, N'P2', 1, 1, 1, 3, 50000, 150000);
+INSERT INTO dbo.InvoiceItem (InvoiceId, AnbarId, ProductId, ProductCode, UOMId, BaseUOMId, FewInUOM, Few, Price, TotalPrice) VALUES (102, 1, 1, N'P1', 2, 1, 12, 2, 140000, 280000);
+INSERT INTO dbo.SanadIndex (SanadId, InvoiceId, CheckId) VALUES (1, 101, 0);
+INSERT INTO dbo.SanadIndex (SanadId, InvoiceId, CheckId) VALUES (2, 0, 1);
+INSERT INTO dbo.SanadIndex (SanadId, InvoiceId, CheckId) VALUES (3, 102, 0);
+INSERT INTO dbo.[Check] (BankId, CustomerSourceId, CheckNumber, Price, DaryaftSanadId, VosoolSanadId, KharjSanadId, BargashtSanadId, AccountIdDest) VALUES (1, 1, N'C1', 1000, 1, 0, 0, 0, 0);
+INSERT INTO dbo.[Check] (BankId, CustomerSourceId, CheckNumber, Price, DaryaftSanadId, VosoolSanadId, KharjSanadId, BargashtSanadId, AccountIdDest) VALUES (1, 1, N'C2', 2000, 1, 0, 0, 0, 0);
+INSERT INTO dbo.[Check] (BankId, CustomerSourceId, CheckNumber, Price, DaryaftSanadId, VosoolSanadId, KharjSanadId, BargashtSanadId, AccountIdDest) VALUES (1, 1, N'C3', 400, 1, 2, 0, 0, 0);
+INSERT INTO dbo.[Check] (BankId, CustomerSourceId, CheckNumber, Price, DaryaftSanadId, VosoolSanadId, KharjSanadId, BargashtSanadId, AccountIdDest) VALUES (1, 1, N'C4', 700, 1, 0, 0, 2, 0);
+INSERT INTO dbo.[Check] (BankId, CustomerSourceId, CheckNumber, Price, DaryaftSanadId, VosoolSanadId, KharjSanadId, BargashtSanadId, AccountIdDest) VALUES (1, 2, N'C5', 300, 2, 0, 1, 0, 0);
+INSERT INTO dbo.[Check] (BankId, CustomerSourceId, CheckNumber, Price, DaryaftSanadId, VosoolSanadId, KharjSanadId, BargashtSanadId, AccountIdDest) VALUES (1, 2, N'C6', 900, 2, 0, 0, 0, 1);
+INSERT INTO dbo.[Check] (BankId, CustomerSourceId, CheckNumber, Price, DaryaftSanadId, VosoolSanadId, KharjSanadId, BargashtSanadId, AccountIdDest) VALUES (1, 2, N'C7', 600, 2, 0, 0, 1, 0);
+INSERT INTO dbo.[Check] (BankId, CustomerSourceId, CheckNumber, Price, DaryaftSanadId, VosoolSanadId, KharjSanadId, BargashtSanadId, AccountIdDest) VALUES (1, 2, N'C8', 100, 2, 0, 0, 0, 0);
+INSERT INTO dbo.Setup1 (Name, IntegerValue) VALUES (N'MaxRows', 15);
+INSERT INTO dbo.Setup1 (Name, BooleanValue) VALUES (N'UseGps', 1);
+INSERT INTO dbo.Setup1 (Name, DecimalValue) VALUES (N'TaxRate', 9.5);
+INSERT INTO dbo.Setup1 (Name, StringValue) VALUES (N'CompanyName', N'Solde');
 GO
