@@ -135,7 +135,7 @@ public class Session
                 Send(reply.ToArray());
             }
         }
-        catch (Exception ex) when (ex is IOException || ex is SocketException || ex is InvalidDataException)
+        catch (Exception ex)
         {
             Console.Error.WriteLine("connection closed: " + ex.Message);
         }
@@ -299,13 +299,15 @@ public class Session
                 }
                 var columns = Enumerable.Range(0, reader.FieldCount)
                     .Select(i => Column.For(reader.GetName(i), DeclaredType(reader, i), rows.Select(r => r[i]))).ToArray();
-                reply.Results(columns, rows);
+                var results = new TdsWriter();
+                results.Results(columns, rows);
+                reply.Bytes(results.ToArray());
                 reply.Done(0x0011, rows.Count, inProc);
             } while (reader.NextResult());
             int affected = reader.RecordsAffected;
             reply.Done(affected >= 0 ? 0x0010 : 0, Math.Max(affected, 0), inProc);
         }
-        catch (SqliteException ex)
+        catch (Exception ex) when (ex is SqliteException || ex is FormatException || ex is InvalidCastException || ex is OverflowException)
         {
             Console.Error.WriteLine($"error: {ex.Message}\n  in: {sql}");
             reply.Error(50000, ex.Message);
