@@ -82,7 +82,7 @@ public class Database
     }
 }
 
-/// <summary>A stored procedure: its parameter names and the SELECT of its body.</summary>
+/// <summary>A stored procedure: its name and the SELECT of its body, run with the call's named parameters.</summary>
 public class Procedure
 {
     public string Name;
@@ -297,8 +297,9 @@ public class Session
                     reader.GetValues(row);
                     rows.Add(row);
                 }
+                var schema = reader.GetColumnSchema();
                 var columns = Enumerable.Range(0, reader.FieldCount)
-                    .Select(i => Column.For(reader.GetName(i), DeclaredType(reader, i), rows.Select(r => r[i]))).ToArray();
+                    .Select(i => Column.For(reader.GetName(i), DeclaredType(schema[i]), rows.Select(r => r[i]))).ToArray();
                 var results = new TdsWriter();
                 results.Results(columns, rows);
                 reply.Bytes(results.ToArray());
@@ -323,9 +324,8 @@ public class Session
 
     /// <summary>The declared type of a table column, such as decimal(18,2); an expression has
     /// none, and Column.For works its type out from the values instead.</summary>
-    private string DeclaredType(SqliteDataReader reader, int ordinal)
+    private string DeclaredType(DbColumn schema)
     {
-        var schema = reader.GetColumnSchema()[ordinal];
         if (schema.BaseColumnName == null) return null;
         using var command = Connection.CreateCommand();
         command.Transaction = _transaction;
