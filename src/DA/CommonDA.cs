@@ -773,17 +773,18 @@ namespace SoldeNia.MODEL.DA
             return Res;
         }
         /// <summary>
-        /// Returns the local time as "HH:mm:ss" in 24-hour form. DateTime.Now is read once per
-        /// field, so a second boundary between reads can mix two instants. Hour, minute and second
-        /// always have at least one digit, so the length-zero branches never run.
+        /// Returns the local time as "HH:mm:ss" in 24-hour form. DateTime.Now is read once, so all
+        /// fields come from the same instant. Hour, minute and second always have at least one
+        /// digit, so the length-zero branches never run.
         /// </summary>
         public string CurrentTimeLong()
         {
             string Result = "";
             string hour, minute, second;
-            hour = Convert.ToString(DateTime.Now.Hour);
-            minute = Convert.ToString(DateTime.Now.Minute);
-            second = Convert.ToString(DateTime.Now.Second);
+            DateTime now = DateTime.Now;
+            hour = Convert.ToString(now.Hour);
+            minute = Convert.ToString(now.Minute);
+            second = Convert.ToString(now.Second);
             if (hour.Length == 1) hour = "0" + hour;
             if (hour.Length == 0) hour = "00";
             if (minute.Length == 1) minute = "0" + minute;
@@ -803,9 +804,10 @@ namespace SoldeNia.MODEL.DA
             string AmPm;
             AmPm = "قبل از ظهر";
             string hour, minute, second;
-            hour = Convert.ToString(DateTime.Now.Hour);
-            minute = Convert.ToString(DateTime.Now.Minute);
-            second = Convert.ToString(DateTime.Now.Second);
+            DateTime now = DateTime.Now;
+            hour = Convert.ToString(now.Hour);
+            minute = Convert.ToString(now.Minute);
+            second = Convert.ToString(now.Second);
             if (Convert.ToInt32(hour) >= 12)
             {
                 if (Convert.ToInt32(hour) > 12) hour = (Convert.ToInt32(hour) - 12).ToString();
@@ -942,8 +944,10 @@ namespace SoldeNia.MODEL.DA
             // 9.
             string year = GetFigures(ShamsiDate.Substring(8, 2));
             // GetFigures always ends with a space. Removing that last character lets the ordinal
-            // suffix attach directly to the word.
+            // suffix attach directly to the word; three and thirty take their irregular forms.
             string day = (year.Substring(0, year.Length - 1));
+            if (day.EndsWith("سه")) day = day.Substring(0, day.Length - 1) + "و";
+            if (day.EndsWith("سي")) day = day + "\u200cا";
             day = day + "م";
             Result = Result + day + " ";
 
@@ -1184,8 +1188,6 @@ namespace SoldeNia.MODEL.DA
                 // if the key isn't there
                 if (rk == null)
                 {
-                    // The other non-zero returns do not close the key, so it is released only when
-                    // the handle is collected.
                     return 1;/* Config file not found*/
                 }
 
@@ -1203,6 +1205,7 @@ namespace SoldeNia.MODEL.DA
                     return 0;/*Without Error*/
 
                 }
+                rk.Close();
                 return 3;/*key not Found*/
             }
 
@@ -1251,9 +1254,9 @@ namespace SoldeNia.MODEL.DA
             try
             {
                 // CreateSubKey makes every missing level of the path and does nothing to levels
-                // that already exist. The returned handle is not kept, so the key is opened again
+                // that already exist. The returned handle is closed, and the key is opened again
                 // for writing.
-                rk.CreateSubKey(APPRegPath + SubKey);
+                rk.CreateSubKey(APPRegPath + SubKey).Close();
                 rk = rk.OpenSubKey(APPRegPath + SubKey, true);
 
                 // if the key isn't there
