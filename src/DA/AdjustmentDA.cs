@@ -27,7 +27,7 @@ namespace SoldeNia.MODEL.DA
                     forReturn = conn.Query<AdjustmentDATA>(sQuery).ToList();
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             return forReturn;
         }
     }

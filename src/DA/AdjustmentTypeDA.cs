@@ -27,7 +27,7 @@ namespace SoldeNia.MODEL.DA
                     forReturn = conn.Query<AdjustmentTypeDATA>(sQuery).ToList();
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             return forReturn;
         }
     }

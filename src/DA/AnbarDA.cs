@@ -27,7 +27,7 @@ namespace SoldeNia.MODEL.DA
                     forReturn = conn.Query<AnbarDATA>(sQuery).ToList();
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             return forReturn;
         }
     }

@@ -27,7 +27,7 @@ namespace SoldeNia.MODEL.DA
                     forReturn = conn.Query<AndroidCustomerInWeekDATA>(sQuery, new { VisitorId }).ToList();
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             return forReturn;
         }
     }

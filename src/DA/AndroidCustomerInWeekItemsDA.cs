@@ -27,7 +27,7 @@ namespace SoldeNia.MODEL.DA
                     forReturn = conn.Query<AndroidCustomerInWeekItemsDATA>(sQuery, new { AndroidCustomerInWeekId }).ToList();
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             return forReturn;
         }
     }

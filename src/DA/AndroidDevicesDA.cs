@@ -30,6 +30,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception)
             {
                 forReturn = null;
+                throw;
             }
             return forReturn;
         }
@@ -43,7 +44,7 @@ namespace SoldeNia.MODEL.DA
                     conn.Execute(sQuery, new { Lastlatitude, Lastlongitude, AndroidDeviceId });
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
         public List<AndroidDevicesDATA> FindAllAndroidDevices(string Criteria)
         {
@@ -56,7 +57,7 @@ namespace SoldeNia.MODEL.DA
                     forReturn = conn.Query<AndroidDevicesDATA>(sQuery).ToList();
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             return forReturn;
         }
     }

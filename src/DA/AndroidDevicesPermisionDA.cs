@@ -29,6 +29,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception)
             {
                 forReturn = null;
+                throw;
             }
             return forReturn;
         }

@@ -36,7 +36,7 @@ namespace SoldeNia.MODEL.DA
                     });
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
     }
 }

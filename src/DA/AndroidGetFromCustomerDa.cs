@@ -15,9 +15,7 @@ namespace SoldeNia.MODEL.DA
             _ConSTR = System.Configuration.ConfigurationManager.ConnectionStrings["MyConstring"].ConnectionString;
         }
         /// <summary>
-        /// Returns the new GetFromCustomerId, or 0 when the insert throws, because the exception is
-        /// caught and the initial value is returned; a caller cannot tell a failure apart from
-        /// anything but this 0.
+        /// Returns the new GetFromCustomerId; a failed insert throws to the caller.
         /// </summary>
         public int InsertFromAndroidGetFromCustomer(DATA.AndroidGetFromCustomerDATA myData)
         {
@@ -59,6 +57,7 @@ namespace SoldeNia.MODEL.DA
             catch (System.Exception ex)
             {
                 System.Exception hhh = ex;
+                throw;
             }
             return mGetFromCustomerId;
         }

@@ -15,8 +15,7 @@ namespace SoldeNia.MODEL.DA
         }
 
         /// <summary>
-        /// Exceptions are caught and dropped, so a failed line insert leaves no trace for the
-        /// caller, and the lines already written stay in place.
+        /// A failed line insert throws to the caller, and the lines already written stay in place.
         /// </summary>
         public void InsertHavalehItemFromAndroid(DATA.AndroidHavalehItemDATA myData)
         {
@@ -42,6 +41,7 @@ namespace SoldeNia.MODEL.DA
             catch (System.Exception ex)
             {
                 System.Exception hhh = ex;
+                throw;
             }
         }
       

@@ -14,8 +14,8 @@ namespace SoldeNia.MODEL.DA
             _ConSTR = System.Configuration.ConfigurationManager.ConnectionStrings["MyConstring"].ConnectionString;
         }
         /// <summary>
-        /// Returns the new InvoiceId, or 0 when the insert throws; the caller must treat 0 as
-        /// failure before writing items or cheques that reference it.
+        /// Returns the new InvoiceId; a failed insert throws to the caller, so no items or cheques
+        /// are written against it.
         /// </summary>
         public int InsertFromAndroid(DATA.AndroidInvoiceDATA myData)
         {
@@ -77,6 +77,7 @@ namespace SoldeNia.MODEL.DA
             catch (System.Exception ex)
             {
                 System.Exception hhh = ex;
+                throw;
             }
             return mInvoiceId;
         }

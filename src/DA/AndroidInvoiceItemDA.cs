@@ -15,8 +15,8 @@ namespace SoldeNia.MODEL.DA
         }
 
         /// <summary>
-        /// Errors are swallowed, so a line that fails leaves the invoice with fewer rows than the
-        /// header's TotalRow and the caller gets no signal.
+        /// A line that fails throws to the caller, since the invoice then has fewer rows than the
+        /// header's TotalRow.
         /// </summary>
         public void  InsertFromAndroid(DATA.AndroidInvoiceItemDATA ItemData)
         {
@@ -63,6 +63,7 @@ namespace SoldeNia.MODEL.DA
             catch(System.Exception ex)
             {
                 System.Exception hhh = ex;
+                throw;
             }
         }
     }

@@ -16,7 +16,7 @@ namespace SoldeNia.MODEL.DA
         }
 
         /// <summary>
-        /// Returns an empty list both when there are no rows and when the query throws.
+        /// Returns an empty list when there are no rows; a failed query throws to the caller.
         /// </summary>
         public List<AndroidMasirDATA> FindAllAndroidMasir()
         {
@@ -36,6 +36,7 @@ namespace SoldeNia.MODEL.DA
             catch (System.Exception ex)
             {
                 System.Exception hhh = ex;
+                throw;
             }
             return data;
         }

@@ -16,7 +16,7 @@ namespace SoldeNia.MODEL.DA
         }
 
         /// <summary>
-        /// An empty list can mean no permissions or a failed query, since exceptions are swallowed.
+        /// An empty list means no permissions; a failed query throws to the caller.
         /// </summary>
         public List<AndroidVasetehProductPermisionsDATA> FindAllAndroidVasetehProductPermisionsForVaseteh(int VasetehId)
         {
@@ -38,6 +38,7 @@ namespace SoldeNia.MODEL.DA
             catch (System.Exception ex)
             {
                 System.Exception hhh = ex;
+                throw;
             }
             return data;
         }

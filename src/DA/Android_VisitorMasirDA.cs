@@ -16,7 +16,7 @@ namespace SoldeNia.MODEL.DA
         }
 
         /// <summary>
-        /// Returns an empty list both when nothing matches and when the query fails.
+        /// Returns an empty list when nothing matches; a failed query throws to the caller.
         /// </summary>
         public List<Android_VisitorMasirDATA> FindAllVisitorMasir(int VasetehId)
         {
@@ -36,14 +36,14 @@ namespace SoldeNia.MODEL.DA
             catch (System.Exception ex)
             {
                 System.Exception hhh = ex;
+                throw;
             }
             return data;
         }
 
 
         /// <summary>
-        /// Unlike FindAllVisitorMasir, this returns null on failure and an empty list on no match,
-        /// so callers must check for null.
+        /// Returns an empty list on no match; a failure throws to the caller.
         /// </summary>
         public List<Android_VisitorMasirDATA> FindAllAndroidVisitorMasirGetFromAndroidVisitorMasirInWeekItems(int VisitorId, int DayIndex)
         {
@@ -74,6 +74,7 @@ namespace SoldeNia.MODEL.DA
             {
                 System.Exception hhh = ex;
                 data = null;
+                throw;
             }
             return data;
         }

@@ -16,8 +16,8 @@ namespace SoldeNia.MODEL.DA
         }
 
         /// <summary>
-        /// Returns null when no bank matches, because FirstOrDefault yields null, and also null on
-        /// error; the initial new BanksDATA is never returned.
+        /// Returns null when no bank matches, because FirstOrDefault yields null; an error throws to
+        /// the caller. The initial new BanksDATA is never returned.
         /// </summary>
         public BanksDATA GetBanksById(int BankId)
         {
@@ -36,12 +36,13 @@ namespace SoldeNia.MODEL.DA
             {
                 System.Exception hhh = ex;
                 data = null;
+                throw;
             }
             return data;
         }
 
          /// <summary>
-         /// An error gives an empty list, not null.
+         /// An error throws to the caller.
          /// </summary>
          public List<BanksDATA> FindAllBanks()
         {
@@ -59,6 +60,7 @@ namespace SoldeNia.MODEL.DA
             catch (System.Exception ex)
             {
                 System.Exception hhh = ex;
+                throw;
             }
             return data;
         }

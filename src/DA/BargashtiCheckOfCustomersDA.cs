@@ -44,6 +44,7 @@ namespace SoldeNia.MODEL.DA
             catch (System.Exception ex)
             {
                 System.Exception hhh = ex;
+                throw;
             }
             return data;
         }
@@ -51,7 +52,7 @@ namespace SoldeNia.MODEL.DA
 
         /// <summary>
         /// Holds at most one row because of the customer filter and the GROUP BY; the list is empty
-        /// when there are no bounced cheques or when the query fails.
+        /// when there are no bounced cheques, and a failed query throws to the caller.
         /// </summary>
         public List<BargashtiCheckOfCustomersDTO> FindAllBargashtiCheckOfOneCustomer(int CustomerId)
         {
@@ -76,6 +77,7 @@ namespace SoldeNia.MODEL.DA
             catch (System.Exception ex)
             {
                 System.Exception hhh = ex;
+                throw;
             }
             return data;
         }

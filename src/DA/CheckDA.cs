@@ -15,8 +15,8 @@ namespace SoldeNia.MODEL.DA
         }
 
         /// <summary>
-        /// InvoiceId must be the id returned by the invoice header insert. Errors are caught and
-        /// discarded, so a cheque that is not saved goes unreported.
+        /// InvoiceId must be the id returned by the invoice header insert. A cheque that is not
+        /// saved throws to the caller.
         /// </summary>
         public void InsertInvoiceCheckFromAndroid(DATA.CheckDATA ItemData)
         {
@@ -49,6 +49,7 @@ namespace SoldeNia.MODEL.DA
             catch (System.Exception ex)
             {
                 System.Exception hhh = ex;
+                throw;
             }
         }
        

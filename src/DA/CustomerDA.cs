@@ -39,6 +39,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ec)
             {
                 _Result = null;
+                throw;
             }
             return _Result;
 
@@ -61,6 +62,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ec)
             {
                 var xxx = ec;
+                throw;
             }
             return _Result;
 
@@ -83,6 +85,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ec)
             {
                 var xxx = ec;
+                throw;
             }
             return _Result;
 
@@ -105,6 +108,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ec)
             {
                 var xxx = ec;
+                throw;
             }
             return _Result;
         }
@@ -126,6 +130,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ec)
             {
                 var xxx = ec;
+                if (ec is SqlException) throw;
             }
             return _Result;
 
@@ -148,6 +153,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ec)
             {
                 var xxx = ec;
+                if (ec is SqlException) throw;
             }
             return _Result;
 
@@ -167,7 +173,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ec)
             {
-
+                throw;
             }
 
         }
@@ -189,6 +195,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ec)
             {
                 var xxx = ec;
+                throw;
             }
 
             return _Result;
@@ -374,11 +381,13 @@ namespace SoldeNia.MODEL.DA
                             {
                                 _Result = -1;
                                 transaction.Rollback();
+                                throw;
                             }
                         }
                     }
                     catch (Exception ex)
                     {
+                        throw;
                     }
                 }
             }

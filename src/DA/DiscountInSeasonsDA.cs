@@ -38,6 +38,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ec)
             {
                 var xxx = ec;
+                throw;
             }
             return _Result;
 

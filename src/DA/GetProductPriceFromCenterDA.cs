@@ -37,6 +37,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ec)
             {
                 var xxx = ec;
+                throw;
             }
             return _Result;
         }
@@ -58,6 +59,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ec)
             {
                 var xxx = ec;
+                throw;
             }
             return _Result;
         }

@@ -81,7 +81,7 @@ namespace SoldeNia.MODEL.DA
 
 
                 InsertetdId = 0;
-
+                throw;
             }
             return InsertetdId;
         }
@@ -114,7 +114,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ex)
             {
 
-
+                throw;
             }
             return Res;
         }

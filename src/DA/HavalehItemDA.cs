@@ -93,11 +93,13 @@ namespace SoldeNia.MODEL.DA
                             catch (System.Exception ex)
                             {
                                 trans.Rollback();
+                                throw;
                             }
                         }
                     }
                     catch (System.Exception ex)
                     {
+                        throw;
                     }
                 }
 
@@ -171,11 +173,13 @@ namespace SoldeNia.MODEL.DA
                         catch (System.Exception ex)
                         {
                             trans.Rollback();
+                            throw;
                         }
                     }
                 }
                 catch (System.Exception ex)
                 {
+                    throw;
                 }
             }
 

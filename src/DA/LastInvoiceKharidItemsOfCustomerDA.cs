@@ -72,7 +72,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ex)
             {
 
-
+                throw;
             }
             return Res;
 

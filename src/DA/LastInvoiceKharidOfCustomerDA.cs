@@ -46,7 +46,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ex)
             {
 
-
+                throw;
             }
             return Res;
 
@@ -101,7 +101,7 @@ namespace SoldeNia.MODEL.DA
                 catch (Exception ex)
                 {
 
-
+                    throw;
                 }
             }
 
@@ -150,7 +150,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ex)
             {
 
-
+                throw;
             }
 
             for (int i = 0; i < Res.Count; i++)

@@ -62,7 +62,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ex)
             {
                 InsertetdId = 0;
-
+                throw;
             }
             return InsertetdId;
         }

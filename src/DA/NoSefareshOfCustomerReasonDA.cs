@@ -64,7 +64,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ex)
             {
 
-
+                throw;
             }
             return Res;
         }

@@ -63,7 +63,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ex)
             {
                 InsertetdId = 0;
-
+                throw;
             }
             return InsertetdId;
         }

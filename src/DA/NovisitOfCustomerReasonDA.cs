@@ -57,7 +57,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ex)
             {
 
-
+                throw;
             }
             return Res;
         }

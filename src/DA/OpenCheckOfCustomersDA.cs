@@ -34,6 +34,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ExceptionEroor)
             {
+                throw;
             }
             return OpenCheckOfCustomersList;
         }
@@ -55,6 +56,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ExceptionEroor)
             {
+                throw;
             }
             return OpenCheckOfCustomersList;
         }

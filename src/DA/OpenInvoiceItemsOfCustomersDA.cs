@@ -34,6 +34,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ExceptionEroor)
             {
+                throw;
             }
             return OpenInvoiceItemsList;
         }

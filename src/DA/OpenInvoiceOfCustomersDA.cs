@@ -33,6 +33,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ExceptionEroor)
             {
+                throw;
             }
             return customerOfVisit;
         }
@@ -52,6 +53,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ExceptionEroor)
             {
+                throw;
             }
             return customerOfVisit;
         }
@@ -90,6 +92,7 @@ namespace SoldeNia.MODEL.DA
                 }
             catch (Exception ExceptionEroor)
             {
+                throw;
             }
             }
 
@@ -135,6 +138,7 @@ namespace SoldeNia.MODEL.DA
                 }
             catch (Exception ExceptionEroor)
             {
+                throw;
             }
             }
 
@@ -171,6 +175,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ExceptionEroor)
             {
+                throw;
             }
 
             for (int i = 0; i < OpenInvoiceList.Count; i++)

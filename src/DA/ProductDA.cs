@@ -34,6 +34,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ExceptionEroor)
             {
+                throw;
             }
             return ProductList;
         }
@@ -76,6 +77,7 @@ namespace SoldeNia.MODEL.DA
                     catch (Exception e)
                     {
                         bt = null;
+                        throw;
                     }
                 }
             }

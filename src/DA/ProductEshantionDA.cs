@@ -38,6 +38,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ExceptionEroor)
             {
+                throw;
             }
             for (int i = 0; i < ProductMainGroupList.Count; i++)
             {

@@ -37,6 +37,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ExceptionEroor)
             {
+                throw;
             }
 
             return ProductMainGroupList;

@@ -35,6 +35,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ExceptionEroor)
             {
+                throw;
             }
             return Product_AnbarList;
         }
@@ -57,6 +58,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ExceptionEroor)
             {
+                if (ExceptionEroor is SqlException) throw;
             }
             return Exist;
         }

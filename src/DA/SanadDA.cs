@@ -51,6 +51,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ex)
             {
+                throw;
             }
             if (theList.Count > 1)
             {
@@ -93,6 +94,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ex)
             {
+                throw;
             }
             return theList;
         }

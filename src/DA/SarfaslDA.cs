@@ -32,6 +32,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ex)
             {
                 theItem = null;
+                throw;
             }
             return theItem;
         }
@@ -59,7 +60,7 @@ namespace SoldeNia.MODEL.DA
                         }
                     }
                     catch (Exception ex)
-                    { }
+                    { throw; }
                 }
             }
             return objds;
@@ -80,6 +81,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ex)
             {
+                throw;
             }
             return MaxTafziliCode;
         }
@@ -97,6 +99,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ex)
             {
+                throw;
             }
             return MaxTafziliCode;
         }
@@ -114,6 +117,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ex)
             {
+                throw;
             }
             return Max;
         }

@@ -28,7 +28,7 @@ namespace SoldeNia.MODEL.DA
                     db.Execute(Cmd, new { Name = Name, IntegerValue = IntegerValue }, commandType: CommandType.Text);
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
         }
         //-----------------------UpdateDecimal--------------------------------------
         public void UpdateDecimal(String Name, decimal DecimalValue)
@@ -41,7 +41,7 @@ namespace SoldeNia.MODEL.DA
                     db.Execute(Cmd, new { Name = Name, DecimalValue = DecimalValue }, commandType: CommandType.Text);
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
         }
         //-----------------------UpdateBool--------------------------------------
         public void UpdateBool(String Name, Boolean BooleanValue)
@@ -54,7 +54,7 @@ namespace SoldeNia.MODEL.DA
                     db.Execute(Cmd, new { Name = Name, BooleanValue = BooleanValue }, commandType: CommandType.Text);
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
         }
         //-----------------------UpdateDate--------------------------------------
         public void UpdateDate(String Name, DateTime DateValue)
@@ -67,7 +67,7 @@ namespace SoldeNia.MODEL.DA
                     db.Execute(Cmd, new { Name = Name, DateValue = DateValue }, commandType: CommandType.Text);
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
         }
         //-----------------------UpdateString--------------------------------------
         public void UpdateString(String Name, String StringValue)
@@ -80,7 +80,7 @@ namespace SoldeNia.MODEL.DA
                     db.Execute(Cmd, new { Name = Name, StringValue = StringValue }, commandType: CommandType.Text);
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { throw; }
         }
         //-----------------------InsertInteger--------------------------------------
         public void InsertInteger(String Name, int IntegerValue, SqlCommand theCommand)
@@ -124,7 +124,7 @@ namespace SoldeNia.MODEL.DA
                             }
                         }
                     }
-                    catch (Exception ex) { }
+                    catch (Exception ex) { throw; }
                 }
             }
             return IntegerValue;
@@ -172,7 +172,7 @@ namespace SoldeNia.MODEL.DA
                             }
                         }
                     }
-                    catch (Exception ex) { }
+                    catch (Exception ex) { throw; }
                 }
             }
             return DecimalValue;
@@ -219,7 +219,7 @@ namespace SoldeNia.MODEL.DA
                             }
                         }
                     }
-                    catch (Exception ex) { }
+                    catch (Exception ex) { throw; }
                 }
             }
             return StringValue;
@@ -266,7 +266,7 @@ namespace SoldeNia.MODEL.DA
                             }
                         }
                     }
-                    catch (Exception ex) { }
+                    catch (Exception ex) { throw; }
                 }
             }
             return DateValue;
@@ -313,7 +313,7 @@ namespace SoldeNia.MODEL.DA
                             }
                         }
                     }
-                    catch (Exception ex) { }
+                    catch (Exception ex) { throw; }
                 }
             }
             return BooleanValue;

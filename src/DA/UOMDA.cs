@@ -34,6 +34,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ex)
             {
+                throw;
             }
             return theList;
         }

@@ -37,6 +37,7 @@ namespace SoldeNia.MODEL.DA
             catch (Exception ex)
             {
                 VisitorsLocationsId = 0;
+                throw;
             }
             return VisitorsLocationsId;
         }

@@ -31,6 +31,7 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception)
             {
+                throw;
             }
             return list;
             
@@ -51,6 +52,7 @@ namespace SoldeNia.MODEL.DA
             {
                 
                 item = null;
+                throw;
             }
             
             return item;

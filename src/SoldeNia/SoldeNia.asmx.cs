@@ -177,6 +177,7 @@ namespace SoldeNia
             catch (Exception ex)
             {
                 Err = ex.Message;
+                throw;
             }
             return ret;
         }
@@ -214,10 +215,12 @@ namespace SoldeNia
 
                 SoldeNia.MODEL.DA.AndroidHavalehDA da = new SoldeNia.MODEL.DA.AndroidHavalehDA();
                 ret = da.InsertHavalehFromAndroid(myObj, out Err);
+                if (Err != "") throw new Exception(Err);
             }
             catch (Exception ex)
             {
                 Err = ex.Message;
+                throw;
             }
             return ret;
         }
@@ -311,6 +314,7 @@ namespace SoldeNia
             catch (Exception ex)
             {
                 Err = ex.Message;
+                throw;
             }
             return ret;
         }
@@ -563,6 +567,7 @@ namespace SoldeNia
             catch (Exception ex)
             {
                 Err = ex.Message;
+                throw;
             }
             return ret;
         }
@@ -869,6 +874,7 @@ namespace SoldeNia
             catch (Exception ex)
             {
                 Err = ex.Message;
+                throw;
             }
             return ret;
         }

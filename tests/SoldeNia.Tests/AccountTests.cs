@@ -74,4 +74,20 @@ public class AccountTests(Service service)
         Assert.Equal("NewInteger:0|NewBoolean:0|NewDecimal:0|NewString:", service.Scalar(
             "select group_concat(Name||':'||coalesce(IntegerValue,BooleanValue,DecimalValue,StringValue,''),'|') from (select * from Setup1 where Name like 'New%' order by Setup1Id)"));
     }
+
+    [Fact]
+    public void AccountListsThatTheDatabaseFailsReachTheTabletAsFaults()
+    {
+        // Items: the invoices are read, then their items fail.
+        Assert.Contains("UOM", service.Fault("UOM", "FindOpenInvoiceOfCustomers", ("VisitorId", 10)));
+        Assert.Contains("UOM", service.Fault("UOM", "FindLastInvoiceKharidOfOneCustomer", ("CustomerId", 2)));
+        Assert.Contains("UOM", service.Fault("UOM", "FindMororeHesabHaRizInvoiceItemsList", ("Criteria", Account)));
+        // The visitor's customers, then each customer's invoices.
+        Assert.Contains("AndroidCustomerInWeekItems", service.Fault("AndroidCustomerInWeekItems", "FindLastInvoiceKharidOfCustomers", ("VisitorId", 10)));
+        Assert.Contains("Invoice", service.Fault("Invoice", "FindLastInvoiceKharidOfCustomers", ("VisitorId", 10)));
+        Assert.Contains("Check", service.Fault("Check", "FindAllOpenCheckOfCustomers"));
+        Assert.Contains("Check", service.Fault("Check", "FindAllOpenCheckOfOneCustomer", ("CustomerId", 1)));
+        Assert.Contains("Check", service.Fault("Check", "FindAllBargashtiCheckOfCustomers"));
+        Assert.Contains("Check", service.Fault("Check", "FindAllBargashtiCheckOfOneCustomer", ("CustomerId", 2)));
+    }
 }

@@ -62,4 +62,13 @@ public class CatalogueTests(Service service)
         Assert.Equal(new[] { "10|1|1", "10|2|2" },
             service.Call("FindAllAndroidVasetehProductPermisionsForVaseteh", ("VasetehId", 10)).Rows("VasetehId", "PermisionType", "PermisionId"));
     }
+
+    [Fact]
+    public void ListsAndPricesThatTheDatabaseFailsReachTheTabletAsFaults()
+    {
+        Assert.Contains("SellType", service.Fault("SellType", "FindAllSellType"));
+        Assert.Contains("Users", service.Fault("Users", "FindAllUsers"));
+        Assert.Contains("Product", service.Fault("Product", "GetProductPriceFromCenter", ("ProductId", 1)));
+        Assert.Contains("Pro_UOM", service.Fault("Pro_UOM", "GetProduct_UOMPriceFromCenter", ("ProductId", 1)));
+    }
 }

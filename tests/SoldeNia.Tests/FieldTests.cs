@@ -111,4 +111,10 @@ public class FieldTests(Service service)
         Assert.Equal(customers, (long)service.Scalar("select count(*) from Customer"));
         Assert.Equal(accounts, (long)service.Scalar("select count(*) from Sarfasl"));
     }
+
+    [Fact]
+    public void VisitorListThatTheDatabaseFailsReachesTheTabletAsAFault()
+    {
+        Assert.Contains("VisitorsOfTablet", service.Fault("VisitorsOfTablet", "FindAllVisitorsOfTablet", ("Criteria", "")));
+    }
 }

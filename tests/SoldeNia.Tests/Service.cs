@@ -64,6 +64,31 @@ public sealed class Service : IDisposable
     /// <summary>Calls a web method with SOAP 1.1 as a tablet does; returns its Result element.</summary>
     public XElement Call(string method, params (string Name, object Value)[] parameters)
     {
+        var (status, text) = Send(method, parameters);
+        Assert.True(status == HttpStatusCode.OK, text);
+        var answer = XDocument.Parse(text).Descendants(Ns + method + "Response").Single();
+        return answer.Element(Ns + method + "Result") ?? new XElement(Ns + method + "Result");
+    }
+
+    /// <summary>Calls a web method while the named table is renamed away, so that the database
+    /// fails the statement; returns the first line of the SOAP fault that the tablet gets.</summary>
+    public string Fault(string table, string method, params (string Name, object Value)[] parameters)
+    {
+        Scalar($"alter table [{table}] rename to [{table}Away]");
+        try
+        {
+            var (status, text) = Send(method, parameters);
+            Assert.True(status == HttpStatusCode.InternalServerError, text);
+            return XDocument.Parse(text).Descendants("faultstring").Single().Value.Split('\n')[0];
+        }
+        finally
+        {
+            Scalar($"alter table [{table}Away] rename to [{table}]");
+        }
+    }
+
+    private (HttpStatusCode, string) Send(string method, (string Name, object Value)[] parameters)
+    {
         var body = new XElement(Ns + method, parameters.Select(p => new XElement(Ns + p.Name, p.Value)));
         XNamespace soap = "http://schemas.xmlsoap.org/soap/envelope/";
         var envelope = new XDocument(new XElement(soap + "Envelope", new XElement(soap + "Body", body)));
@@ -73,10 +98,7 @@ public sealed class Service : IDisposable
         };
         request.Headers.Add("SOAPAction", $"\"http://tempuri.org/{method}\"");
         var response = Http.Send(request);
-        var text = response.Content.ReadAsStringAsync().Result;
-        Assert.True(response.StatusCode == HttpStatusCode.OK, text);
-        var answer = XDocument.Parse(text).Descendants(Ns + method + "Response").Single();
-        return answer.Element(Ns + method + "Result") ?? new XElement(Ns + method + "Result");
+        return (response.StatusCode, response.Content.ReadAsStringAsync().Result);
     }
 
     /// <summary>A value read straight from the stand-in's database file.</summary>

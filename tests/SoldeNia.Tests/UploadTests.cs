@@ -106,4 +106,33 @@ public class UploadTests(Service service)
         Assert.Equal("2|10|1|2026-12-14 00:00:00|12:05", service.Scalar(
             $"select CustomerId||'|'||VisitorId||'|'||NovisitOfCustomerReasonId||'|'||SabtDate||'|'||SabtTime from NovisitCustomerByVisitor where NovisitCustomerByVisitorId={int.Parse(noVisit)}"));
     }
+
+    [Fact]
+    public void UploadsThatTheDatabaseRejectsReachTheTabletAsFaults()
+    {
+        int invoice = int.Parse(service.Call("InsertPakhshAndroidInvoice", Invoice(2)).Value);
+        Assert.Contains("AndroidInvoiceItem", service.Fault("AndroidInvoiceItem", "InsertPakhshAndroidInvoiceItem", ("InvoiceId", invoice), ("AnbarId", 1), ("ProductId", 1),
+            ("ProductCode", "P1"), ("BaseUOMId", 1), ("UOMId", 1), ("FewInUOM", "1"), ("Few", "1"), ("Price", "1"), ("SubTotalPrice", "1"), ("DiscountPercent", "0"),
+            ("DiscountValue", "0"), ("TotalPrice", "1"), ("Description", ""), ("PurchasePrice", "1"), ("AvePurchasePrice", "1"), ("VasetehId", 10), ("Porsant", "0"),
+            ("SahmVaseteh", "0"), ("Maliat", "0"), ("Avarez", "0")));
+        Assert.Contains("AndroidInvoiceCheck", service.Fault("AndroidInvoiceCheck", "InsertInvoiceCheckFromAndroid", ("InvoiceId", invoice), ("BackNumber", 1),
+            ("SodoorDate", "1405/09/23"), ("SarresidDate", "1405/10/23"), ("BankId", 1), ("BranchName", ""), ("BranchNumber", ""), ("AccountNumber", ""),
+            ("CheckNumber", "ch-2"), ("Price", "10"), ("Comment", ""), ("CustomerSourceId", 1)));
+        Assert.Contains("AndroidGetFromCustomerCheck", service.Fault("AndroidGetFromCustomerCheck", "InsertAndroidGetFromCustomerCheck", ("GetFromCustomerId", 1),
+            ("SodoorDate", "1405/09/23"), ("SarresidDate", "1405/10/01"), ("BankId", 1), ("BranchName", ""), ("BranchNumber", ""), ("AccountNumber", ""),
+            ("CheckNumber", "ch-3"), ("Price", "10"), ("Comment", "")));
+        Assert.Contains("AndroidHavalehItem", service.Fault("AndroidHavalehItem", "InsertPakhsheGarmAndroidHavalehItem", ("HavalehId", 1), ("AnbarId", 2),
+            ("ProductId", 1), ("ProductCode", "P1"), ("BaseUOMId", 1), ("UOMId", 1), ("FewInUOM", "1"), ("Few", "1")));
+    }
+
+    [Fact]
+    public void WarehouseTransferLineWhoseStockCannotMoveIsNotKept()
+    {
+        long lines = (long)service.Scalar("select count(*) from InvoiceItem");
+        var item = new (string, object)[] { ("HavalehId", 1), ("AnbarId", 1), ("ProductId", 1), ("ProductCode", "P1"), ("BaseUOMId", 1), ("UOMId", 1), ("FewInUOM", "1"),
+            ("Few", "1"), ("Price", "1"), ("SubTotalPrice", "1"), ("TotalPrice", "1"), ("Description", "") };
+        Assert.Contains("Product_Anbar", service.Fault("Product_Anbar", "InsertPakhshAndroidHavalehSourceItem", item));
+        Assert.Contains("Product_Anbar", service.Fault("Product_Anbar", "InsertPakhshAndroidHavalehDestItem", item));
+        Assert.Equal(lines, (long)service.Scalar("select count(*) from InvoiceItem"));
+    }
 }
