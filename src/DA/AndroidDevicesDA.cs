@@ -29,7 +29,6 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception)
             {
-                forReturn = null;
                 throw;
             }
             return forReturn;

@@ -28,7 +28,6 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception)
             {
-                forReturn = null;
                 throw;
             }
             return forReturn;

@@ -56,7 +56,6 @@ namespace SoldeNia.MODEL.DA
             }
             catch (System.Exception ex)
             {
-                System.Exception hhh = ex;
                 throw;
             }
             return mGetFromCustomerId;

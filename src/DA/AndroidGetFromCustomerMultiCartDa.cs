@@ -41,9 +41,9 @@ namespace SoldeNia.MODEL.DA
                 }
 
             }
-            catch (System.Exception c_e)
+            catch (System.Exception ex)
             {
-                Error = c_e.Message;
+                Error = ex.Message;
             }
 
             return Error;

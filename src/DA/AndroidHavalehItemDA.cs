@@ -40,7 +40,6 @@ namespace SoldeNia.MODEL.DA
             }
             catch (System.Exception ex)
             {
-                System.Exception hhh = ex;
                 throw;
             }
         }

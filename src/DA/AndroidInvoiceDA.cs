@@ -76,7 +76,6 @@ namespace SoldeNia.MODEL.DA
             }
             catch (System.Exception ex)
             {
-                System.Exception hhh = ex;
                 throw;
             }
             return mInvoiceId;

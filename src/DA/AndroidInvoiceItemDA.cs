@@ -62,7 +62,6 @@ namespace SoldeNia.MODEL.DA
             }
             catch(System.Exception ex)
             {
-                System.Exception hhh = ex;
                 throw;
             }
         }

@@ -35,7 +35,6 @@ namespace SoldeNia.MODEL.DA
             }
             catch (System.Exception ex)
             {
-                System.Exception hhh = ex;
                 throw;
             }
             return data;

@@ -37,7 +37,6 @@ namespace SoldeNia.MODEL.DA
             }
             catch (System.Exception ex)
             {
-                System.Exception hhh = ex;
                 throw;
             }
             return data;

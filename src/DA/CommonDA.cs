@@ -150,13 +150,12 @@ namespace SoldeNia.MODEL.DA
                 int year = Convert.ToInt32(ShamsiDate.Substring(0, 4));
                 int month = Convert.ToInt32(ShamsiDate.Substring(5, 2));
                 int day = Convert.ToInt32(ShamsiDate.Substring(8, 2));
-                DateTime d = pc.ToDateTime(year, month, day, 0, 0, 0, 0);
+                pc.ToDateTime(year, month, day, 0, 0, 0, 0);
                 IsOk = true;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 IsOk = false;
-                Exception err = e;
             }
             return IsOk;
         }

@@ -36,9 +36,8 @@ namespace SoldeNia.MODEL.DA
                     _Result = conn.Query<CustomerDATA>(sql, new { CustomerId }).FirstOrDefault();
                 }
             }
-            catch (Exception ec)
+            catch (Exception ex)
             {
-                _Result = null;
                 throw;
             }
             return _Result;
@@ -59,9 +58,8 @@ namespace SoldeNia.MODEL.DA
                     _Result = conn.Query<CustomerDATA>(sql).ToList();
                 }
             }
-            catch (Exception ec)
+            catch (Exception ex)
             {
-                var xxx = ec;
                 throw;
             }
             return _Result;
@@ -82,9 +80,8 @@ namespace SoldeNia.MODEL.DA
                     _Result = conn.Query<CustomerDATA>(sql, new { VisitorId = VisitorId, DayIndex = DayIndex }).ToList();
                 }
             }
-            catch (Exception ec)
+            catch (Exception ex)
             {
-                var xxx = ec;
                 throw;
             }
             return _Result;
@@ -105,9 +102,8 @@ namespace SoldeNia.MODEL.DA
                     _Result = conn.Query<CustomerEtebarDTO>(sql).ToList();
                 }
             }
-            catch (Exception ec)
+            catch (Exception ex)
             {
-                var xxx = ec;
                 throw;
             }
             return _Result;
@@ -127,10 +123,9 @@ namespace SoldeNia.MODEL.DA
                     _Result = conn.QuerySingle<string>(sql, new { CustomerId = CustomerId });
                 }
             }
-            catch (Exception ec)
+            catch (Exception ex)
             {
-                var xxx = ec;
-                if (ec is SqlException) throw;
+                if (ex is SqlException) throw;
             }
             return _Result;
 
@@ -150,10 +145,9 @@ namespace SoldeNia.MODEL.DA
                     _Result = conn.QuerySingle<decimal>(sql, new { CustomerId = CustomerId });
                 }
             }
-            catch (Exception ec)
+            catch (Exception ex)
             {
-                var xxx = ec;
-                if (ec is SqlException) throw;
+                if (ex is SqlException) throw;
             }
             return _Result;
 
@@ -171,7 +165,7 @@ namespace SoldeNia.MODEL.DA
                     conn.Execute(sql, new { Latitude = Latitude, Longitude = Longitude, CustomerId = CustomerId });
                 }
             }
-            catch (Exception ec)
+            catch (Exception ex)
             {
                 throw;
             }
@@ -192,9 +186,8 @@ namespace SoldeNia.MODEL.DA
                     _Result = conn.QuerySingle<string>(sql);
                 }
             }
-            catch (Exception ec)
+            catch (Exception ex)
             {
-                var xxx = ec;
                 throw;
             }
 
@@ -379,7 +372,6 @@ namespace SoldeNia.MODEL.DA
                             }
                             catch (Exception ex)
                             {
-                                _Result = -1;
                                 transaction.Rollback();
                                 throw;
                             }

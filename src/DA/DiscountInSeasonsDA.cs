@@ -35,9 +35,8 @@ namespace SoldeNia.MODEL.DA
                     _Result = conn.Query<DiscountInSeasonsDATA>(sql).ToList();
                 }
             }
-            catch (Exception ec)
+            catch (Exception ex)
             {
-                var xxx = ec;
                 throw;
             }
             return _Result;

@@ -34,9 +34,8 @@ namespace SoldeNia.MODEL.DA
                     _Result = conn.Query<GetProductPriceFromCenterDATA>(sql, new { ProductId = ProductId }).FirstOrDefault();
                 }
             }
-            catch (Exception ec)
+            catch (Exception ex)
             {
-                var xxx = ec;
                 throw;
             }
             return _Result;
@@ -56,9 +55,8 @@ namespace SoldeNia.MODEL.DA
                     _Result = conn.Query<GetProduct_UOMPriceFromCenterDATA>(sql, new { ProductId = ProductId }).FirstOrDefault();
                 }
             }
-            catch (Exception ec)
+            catch (Exception ex)
             {
-                var xxx = ec;
                 throw;
             }
             return _Result;

@@ -26,8 +26,6 @@ namespace SoldeNia.MODEL.DA
 
         public int InsertFromAndroid(HavalehDATA myData)
         {
-            CommonDA HC = new CommonDA();
-
             int InsertetdId = default(int);
             try
             {
@@ -80,7 +78,6 @@ namespace SoldeNia.MODEL.DA
             {
 
 
-                InsertetdId = 0;
                 throw;
             }
             return InsertetdId;

@@ -21,8 +21,6 @@ namespace SoldeNia.MODEL.DA
 
         public void InsertSourceHavalehItemFromAndroid(HavalehItemDATA ItemData)
         {
-            CommonDA HC = new CommonDA();
-
             using (SqlConnection con = new SqlConnection(_ConSTR))
 
             using (SqlCommand cmd = new SqlCommand())
@@ -107,8 +105,6 @@ namespace SoldeNia.MODEL.DA
 
         public void InsertDestHavalehItemFromAndroid(HavalehItemDATA ItemData)
         {
-            CommonDA HC = new CommonDA();
-
             using (SqlConnection con = new SqlConnection(_ConSTR))
 
             using (SqlCommand cmd = new SqlCommand())

@@ -61,7 +61,6 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ex)
             {
-                InsertetdId = 0;
                 throw;
             }
             return InsertetdId;

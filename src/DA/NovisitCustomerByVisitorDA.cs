@@ -62,7 +62,6 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ex)
             {
-                InsertetdId = 0;
                 throw;
             }
             return InsertetdId;

@@ -32,7 +32,7 @@ namespace SoldeNia.MODEL.DA
                     OpenCheckOfCustomersList = db.Query<OpenCheckOfCustomersDTO>(query).ToList();
                 }
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }
@@ -54,7 +54,7 @@ namespace SoldeNia.MODEL.DA
                     OpenCheckOfCustomersList = db.Query<OpenCheckOfCustomersDTO>(query, new {  CustomerId =CustomerId}).ToList();
                 }
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }

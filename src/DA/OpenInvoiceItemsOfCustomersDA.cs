@@ -32,7 +32,7 @@ namespace SoldeNia.MODEL.DA
                     OpenInvoiceItemsList = db.Query<OpenInvoiceItemsOfCustomersDTO>(query,new {  InvoiceId =InvoiceId}).ToList();
                 }
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }

@@ -31,7 +31,7 @@ namespace SoldeNia.MODEL.DA
                     customerOfVisit = db.Query<int>(query, new { VisitorId = VisitorId }).ToList();
                 }
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }
@@ -51,7 +51,7 @@ namespace SoldeNia.MODEL.DA
                     customerOfVisit = db.Query<int>(query, new { VisitorId = VisitorId }).ToList();
                 }
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }
@@ -90,7 +90,7 @@ namespace SoldeNia.MODEL.DA
                         OpenInvoiceList.Add(_OpenInvoiceList[j]);
                     }
                 }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }
@@ -136,7 +136,7 @@ namespace SoldeNia.MODEL.DA
                         OpenInvoiceList.Add(_OpenInvoiceList[j]);
                     }
                 }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }
@@ -173,7 +173,7 @@ namespace SoldeNia.MODEL.DA
 
                 }
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }

@@ -32,7 +32,7 @@ namespace SoldeNia.MODEL.DA
                     ProductCodesList = db.Query<ProductCodesDATA>(query).ToList();
                 }
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }

@@ -32,7 +32,7 @@ namespace SoldeNia.MODEL.DA
                     ProductList = db.Query<ProductDATA>(query).ToList();
                 }
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }
@@ -76,7 +76,6 @@ namespace SoldeNia.MODEL.DA
                     }
                     catch (Exception e)
                     {
-                        bt = null;
                         throw;
                     }
                 }

@@ -36,7 +36,7 @@ namespace SoldeNia.MODEL.DA
 
                 
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }

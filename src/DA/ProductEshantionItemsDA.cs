@@ -35,7 +35,7 @@ namespace SoldeNia.MODEL.DA
 
                
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }

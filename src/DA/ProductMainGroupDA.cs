@@ -32,7 +32,7 @@ namespace SoldeNia.MODEL.DA
                     ProductMainGroupList = db.Query<ProductMainGroupDATA>(query).ToList();
                 }
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }

@@ -32,7 +32,7 @@ namespace SoldeNia.MODEL.DA
                     ProductSubGroupList = db.Query<ProductSubGroupDATA>(query).ToList();
                 }
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }

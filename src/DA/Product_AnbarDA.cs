@@ -33,7 +33,7 @@ namespace SoldeNia.MODEL.DA
                     Product_AnbarList = db.Query<Product_AnbarDATA>(query).ToList();
                 }
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
                 throw;
             }
@@ -56,9 +56,9 @@ namespace SoldeNia.MODEL.DA
                     Exist = db.QuerySingle<decimal>(query, new { AnbarId = AnbarId, ProductId= ProductId });
                 }
             }
-            catch (Exception ExceptionEroor)
+            catch (Exception ex)
             {
-                if (ExceptionEroor is SqlException) throw;
+                if (ex is SqlException) throw;
             }
             return Exist;
         }

@@ -31,7 +31,6 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ex)
             {
-                theItem = null;
                 throw;
             }
             return theItem;

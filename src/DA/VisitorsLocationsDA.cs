@@ -36,7 +36,6 @@ namespace SoldeNia.MODEL.DA
             }
             catch (Exception ex)
             {
-                VisitorsLocationsId = 0;
                 throw;
             }
             return VisitorsLocationsId;

@@ -51,7 +51,6 @@ namespace SoldeNia.MODEL.DA
             catch (Exception)
             {
                 
-                item = null;
                 throw;
             }
             
