@@ -34,7 +34,7 @@ namespace SoldeNia.MODEL.DA
 
                     // QuerySingle expects exactly one row; SCOPE_IDENTITY comes back as a decimal,
                     // which Dapper converts to int here.
-                    mGetFromCustomerId = (int)db.QuerySingle<int>(SQLCommand, new
+                    mGetFromCustomerId = db.QuerySingle<int>(SQLCommand, new
                     {
                         AndroidGetFromCustomerId = myData.AndroidGetFromCustomerId,
                         VisitorId = myData.VisitorId,

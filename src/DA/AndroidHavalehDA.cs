@@ -31,7 +31,7 @@ namespace SoldeNia.MODEL.DA
                     // this row; line inserts need it as their HavalehId.
                     string SQLCommand = "Insert Into AndroidHavaleh  (VisitorId,AndroidHavalehId,StatusId, HavalehDate,HavalehTime, Description,TotalRow)  values   (@VisitorId,@AndroidHavalehId,@StatusId, @HavalehDate,@HavalehTime, @Description,@TotalRow)  select scope_identity() as HavalehId ";
 
-                    mHavalehId = (int)db.QuerySingle<int>(SQLCommand, new
+                    mHavalehId = db.QuerySingle<int>(SQLCommand, new
                     {
                         VisitorId = myData.VisitorId,
                         AndroidHavalehId = myData.AndroidHavalehId,

@@ -37,9 +37,8 @@ namespace SoldeNia.MODEL.DA
                        + " @CaschId, @BankAccountIdForCart, @SumMaliat,@SumAvarez,@TotalRow,@NahveyehPardakht)                    select SCOPE_iDENTITY() AS InvoiceId ";
 
 
-                    // The cast is redundant because QuerySingle<int> already yields an int; Dapper
-                    // converts the decimal from SCOPE_IDENTITY.
-                    mInvoiceId = (int)db.QuerySingle<int>(SQLCommand, new
+                    // Dapper converts the decimal from SCOPE_IDENTITY to int.
+                    mInvoiceId = db.QuerySingle<int>(SQLCommand, new
                     {
                         VisitorId = myData.VisitorId,
                         AndroidInvoiceId = myData.AndroidInvoiceId,

@@ -8,14 +8,6 @@ using Dapper;
 
 using System.Data.SqlClient;
 
-// reference to System.Configuration
-using System.Configuration;
-
-
-
-// reference Dapper
-using Dapper;
-
 namespace SoldeNia.MODEL.DA
 {
     public class LastInvoiceKharidItemsOfCustomerDA

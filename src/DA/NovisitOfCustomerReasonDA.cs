@@ -7,14 +7,6 @@ using System.Configuration;
 using Dapper;
 using System.Data.SqlClient;
 
-// reference to System.Configuration
-using System.Configuration;
-
-
-
-// reference Dapper
-using Dapper;
-
 namespace SoldeNia.MODEL.DA
 {
     public class NovisitOfCustomerReasonDA
