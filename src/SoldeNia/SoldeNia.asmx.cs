@@ -28,49 +28,49 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.AdjustmentDATA> FindAllAdjustment()
         {
-            SoldeNia.MODEL.DA.AdjustmentDA da = new SoldeNia.MODEL.DA.AdjustmentDA(); ;
+            SoldeNia.MODEL.DA.AdjustmentDA da = new SoldeNia.MODEL.DA.AdjustmentDA();
             return da.FindAllAdjustment();
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.AdjustmentTypeDATA> FindAllAdjustmentType()
         {
-            SoldeNia.MODEL.DA.AdjustmentTypeDA da = new SoldeNia.MODEL.DA.AdjustmentTypeDA(); ;
+            SoldeNia.MODEL.DA.AdjustmentTypeDA da = new SoldeNia.MODEL.DA.AdjustmentTypeDA();
             return da.FindAllAdjustmentType();
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.AnbarDATA> FindAllAnbar(string Criteria)
         {
-            SoldeNia.MODEL.DA.AnbarDA da = new SoldeNia.MODEL.DA.AnbarDA(); ;
+            SoldeNia.MODEL.DA.AnbarDA da = new SoldeNia.MODEL.DA.AnbarDA();
             return da.FindAllAnbar(Criteria);
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.Android_VisitorMasirDATA> FindAllAndroidVisitorMasir(int _VasetehId)
         {
-            SoldeNia.MODEL.DA.Android_VisitorMasirDA da = new SoldeNia.MODEL.DA.Android_VisitorMasirDA(); ;
+            SoldeNia.MODEL.DA.Android_VisitorMasirDA da = new SoldeNia.MODEL.DA.Android_VisitorMasirDA();
             return da.FindAllVisitorMasir(_VasetehId);
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.Android_VisitorMasirDATA> FindAllAndroidVisitorMasirGetFromAndroidVisitorMasirInWeekItems(int VisitorId, int DayIndex)
         {
-            SoldeNia.MODEL.DA.Android_VisitorMasirDA da = new SoldeNia.MODEL.DA.Android_VisitorMasirDA(); ;
+            SoldeNia.MODEL.DA.Android_VisitorMasirDA da = new SoldeNia.MODEL.DA.Android_VisitorMasirDA();
             return da.FindAllAndroidVisitorMasirGetFromAndroidVisitorMasirInWeekItems(VisitorId, DayIndex);
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.AndroidCustomerInWeekDATA> FindAllAndroidCustomerInWeek(int VisitorId)
         {
-            SoldeNia.MODEL.DA.AndroidCustomerInWeekDA da = new SoldeNia.MODEL.DA.AndroidCustomerInWeekDA(); ;
+            SoldeNia.MODEL.DA.AndroidCustomerInWeekDA da = new SoldeNia.MODEL.DA.AndroidCustomerInWeekDA();
             return da.FindAllAndroidCustomerInWeek(VisitorId);
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.AndroidCustomerInWeekItemsDATA> FindAllAndroidCustomerInWeekItems(int AndroidCustomerInWeekId)
         {
-            SoldeNia.MODEL.DA.AndroidCustomerInWeekItemsDA da = new SoldeNia.MODEL.DA.AndroidCustomerInWeekItemsDA(); ;
+            SoldeNia.MODEL.DA.AndroidCustomerInWeekItemsDA da = new SoldeNia.MODEL.DA.AndroidCustomerInWeekItemsDA();
             return da.FindAllAndroidCustomerInWeekItems(AndroidCustomerInWeekId);
         }
         [WebMethod]
         public SoldeNia.MODEL.DATA.AndroidDevicesDATA GetAndroidDevicesByDeviceId(string AndroidDeviceId)
         {
-            SoldeNia.MODEL.DA.AndroidDevicesDA da = new SoldeNia.MODEL.DA.AndroidDevicesDA(); ;
+            SoldeNia.MODEL.DA.AndroidDevicesDA da = new SoldeNia.MODEL.DA.AndroidDevicesDA();
             return da.GetAndroidDevicesByDeviceId(AndroidDeviceId);
         }
         [WebMethod]
@@ -86,7 +86,7 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.AndroidDevicesDATA> FindAllAndroidDevices(string Criteria)
         {
-            SoldeNia.MODEL.DA.AndroidDevicesDA da = new SoldeNia.MODEL.DA.AndroidDevicesDA(); ;
+            SoldeNia.MODEL.DA.AndroidDevicesDA da = new SoldeNia.MODEL.DA.AndroidDevicesDA();
             return da.FindAllAndroidDevices(Criteria);
         }
         [WebMethod]
@@ -112,7 +112,7 @@ namespace SoldeNia
         [WebMethod]
         public SoldeNia.MODEL.DATA.AndroidDevicesPermisionDATA AndroidDevicesPermisionGetByVisitorId(int VisitorId)
         {
-            SoldeNia.MODEL.DA.AndroidDevicesPermisionDA da = new SoldeNia.MODEL.DA.AndroidDevicesPermisionDA(); ;
+            SoldeNia.MODEL.DA.AndroidDevicesPermisionDA da = new SoldeNia.MODEL.DA.AndroidDevicesPermisionDA();
             return da.AndroidDevicesPermisionGetByVisitorId(VisitorId);
         }
         [WebMethod]
@@ -141,7 +141,6 @@ namespace SoldeNia
             string FNaghd, string FCart, int BankAccountIdForCart, string FCheck, string Discount, string Comment)
         {
             int ret = 0;
-            string Err = "";
             try
             {
                 SoldeNia.MODEL.DA.CommonDA myCommonDA = new SoldeNia.MODEL.DA.CommonDA();
@@ -176,7 +175,6 @@ namespace SoldeNia
             }
             catch (Exception ex)
             {
-                Err = ex.Message;
                 throw;
             }
             return ret;
@@ -219,7 +217,6 @@ namespace SoldeNia
             }
             catch (Exception ex)
             {
-                Err = ex.Message;
                 throw;
             }
             return ret;
@@ -252,7 +249,6 @@ namespace SoldeNia
             string Description, string EndComment, bool HasTasviehDate, int CaschId, int BankAccountIdForCart, string SumMaliat, string SumAvarez, int TotalRow, string InvoiceDate, string TimeUser, int NahveyehPardakht)
         {
             int ret = 0;
-            string Err = "";
             try
             {
                 if (UserId > 0)
@@ -313,7 +309,6 @@ namespace SoldeNia
             }
             catch (Exception ex)
             {
-                Err = ex.Message;
                 throw;
             }
             return ret;
@@ -367,43 +362,43 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.AndroidMasirDATA> FindAllAndroidMasir()
         {
-            SoldeNia.MODEL.DA.AndroidMasirDA da = new SoldeNia.MODEL.DA.AndroidMasirDA(); ;
+            SoldeNia.MODEL.DA.AndroidMasirDA da = new SoldeNia.MODEL.DA.AndroidMasirDA();
             return da.FindAllAndroidMasir();
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.AndroidVasetehProductPermisionsDATA> FindAllAndroidVasetehProductPermisionsForVaseteh(int VasetehId)
         {
-            SoldeNia.MODEL.DA.AndroidVasetehProductPermisionsDA da = new SoldeNia.MODEL.DA.AndroidVasetehProductPermisionsDA(); ;
+            SoldeNia.MODEL.DA.AndroidVasetehProductPermisionsDA da = new SoldeNia.MODEL.DA.AndroidVasetehProductPermisionsDA();
             return da.FindAllAndroidVasetehProductPermisionsForVaseteh(VasetehId);
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.BankAccountsDATA> FindAllBankAccounts()
         {
-            SoldeNia.MODEL.DA.BankAccountsDA da = new SoldeNia.MODEL.DA.BankAccountsDA(); ;
+            SoldeNia.MODEL.DA.BankAccountsDA da = new SoldeNia.MODEL.DA.BankAccountsDA();
             return da.FindAllBankAccounts();
         }
         [WebMethod]
         public SoldeNia.MODEL.DATA.BanksDATA GetBanksById(int BankId)
         {
-            SoldeNia.MODEL.DA.BanksDA da = new SoldeNia.MODEL.DA.BanksDA(); ;
+            SoldeNia.MODEL.DA.BanksDA da = new SoldeNia.MODEL.DA.BanksDA();
             return da.GetBanksById(BankId);            
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.BanksDATA> FindAllBanks()
         {
-            SoldeNia.MODEL.DA.BanksDA da = new SoldeNia.MODEL.DA.BanksDA(); ;
+            SoldeNia.MODEL.DA.BanksDA da = new SoldeNia.MODEL.DA.BanksDA();
             return da.FindAllBanks();
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DTO.BargashtiCheckOfCustomersDTO> FindAllBargashtiCheckOfCustomers()
         {
-            SoldeNia.MODEL.DA.BargashtiCheckOfCustomersDA da = new SoldeNia.MODEL.DA.BargashtiCheckOfCustomersDA(); ;
+            SoldeNia.MODEL.DA.BargashtiCheckOfCustomersDA da = new SoldeNia.MODEL.DA.BargashtiCheckOfCustomersDA();
             return da.FindAllBargashtiCheckOfCustomers();
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DTO.BargashtiCheckOfCustomersDTO> FindAllBargashtiCheckOfOneCustomer(int CustomerId)
         {
-            SoldeNia.MODEL.DA.BargashtiCheckOfCustomersDA da = new SoldeNia.MODEL.DA.BargashtiCheckOfCustomersDA(); ;
+            SoldeNia.MODEL.DA.BargashtiCheckOfCustomersDA da = new SoldeNia.MODEL.DA.BargashtiCheckOfCustomersDA();
             return da.FindAllBargashtiCheckOfOneCustomer(CustomerId);
         }
         [WebMethod]
@@ -516,7 +511,7 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.DiscountInSeasonsDATA> FindAllDiscountInSeasons()
         {
-            SoldeNia.MODEL.DA.DiscountInSeasonsDA da = new SoldeNia.MODEL.DA.DiscountInSeasonsDA(); ;
+            SoldeNia.MODEL.DA.DiscountInSeasonsDA da = new SoldeNia.MODEL.DA.DiscountInSeasonsDA();
             return da.FindAllDiscountInSeasons();
         }
         [WebMethod]
@@ -536,7 +531,6 @@ namespace SoldeNia
         {
             SoldeNia.MODEL.DA.HavalehDA myHavalehDA = new SoldeNia.MODEL.DA.HavalehDA();
             int ret = 0;
-            string Err = "";
             try
             {
                 if (UserId > 0)
@@ -566,7 +560,6 @@ namespace SoldeNia
             }
             catch (Exception ex)
             {
-                Err = ex.Message;
                 throw;
             }
             return ret;
@@ -637,13 +630,13 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DTO.LastInvoiceKharidOfCustomerDTO> FindLastInvoiceKharidOfCustomers(int VisitorId)
         {
-            SoldeNia.MODEL.DA.LastInvoiceKharidOfCustomerDA da = new SoldeNia.MODEL.DA.LastInvoiceKharidOfCustomerDA(); ;
+            SoldeNia.MODEL.DA.LastInvoiceKharidOfCustomerDA da = new SoldeNia.MODEL.DA.LastInvoiceKharidOfCustomerDA();
             return da.FindLastInvoiceKharidOfCustomers(VisitorId);
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DTO.LastInvoiceKharidOfCustomerDTO> FindLastInvoiceKharidOfOneCustomer(int CustomerId)
         {
-            SoldeNia.MODEL.DA.LastInvoiceKharidOfCustomerDA da = new SoldeNia.MODEL.DA.LastInvoiceKharidOfCustomerDA(); ;
+            SoldeNia.MODEL.DA.LastInvoiceKharidOfCustomerDA da = new SoldeNia.MODEL.DA.LastInvoiceKharidOfCustomerDA();
             return da.FindLastInvoiceKharidOfOneCustomer(CustomerId);
         }
         [WebMethod]
@@ -666,7 +659,7 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.NoSefareshOfCustomerReasonDATA> FindAllNoSefareshOfCustomerReason()
         {
-            SoldeNia.MODEL.DA.NoSefareshOfCustomerReasonDA da = new SoldeNia.MODEL.DA.NoSefareshOfCustomerReasonDA(); ;
+            SoldeNia.MODEL.DA.NoSefareshOfCustomerReasonDA da = new SoldeNia.MODEL.DA.NoSefareshOfCustomerReasonDA();
             return da.FindAllNoSefareshOfCustomerReason();
         }
 
@@ -690,19 +683,19 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.NovisitOfCustomerReasonDATA> FindAllNovisitOfCustomerReason()
         {
-            SoldeNia.MODEL.DA.NovisitOfCustomerReasonDA da = new SoldeNia.MODEL.DA.NovisitOfCustomerReasonDA(); ;
+            SoldeNia.MODEL.DA.NovisitOfCustomerReasonDA da = new SoldeNia.MODEL.DA.NovisitOfCustomerReasonDA();
             return da.FindAllNovisitOfCustomerReason();
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DTO.OpenCheckOfCustomersDTO> FindAllOpenCheckOfCustomers()
         {
-            SoldeNia.MODEL.DA.OpenCheckOfCustomersDA da = new SoldeNia.MODEL.DA.OpenCheckOfCustomersDA(); ;
+            SoldeNia.MODEL.DA.OpenCheckOfCustomersDA da = new SoldeNia.MODEL.DA.OpenCheckOfCustomersDA();
             return da.FindAllOpenCheckOfCustomers();
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DTO.OpenCheckOfCustomersDTO> FindAllOpenCheckOfOneCustomer(int CustomerId)
         {
-            SoldeNia.MODEL.DA.OpenCheckOfCustomersDA da = new SoldeNia.MODEL.DA.OpenCheckOfCustomersDA(); ;
+            SoldeNia.MODEL.DA.OpenCheckOfCustomersDA da = new SoldeNia.MODEL.DA.OpenCheckOfCustomersDA();
             return da.FindAllOpenCheckOfOneCustomer(CustomerId);
         }
         [WebMethod]
@@ -720,31 +713,31 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DTO.OpenInvoiceOfCustomersDTO> FindOpenInvoiceOfOneCustomer(int CustomerId)
         {
-            SoldeNia.MODEL.DA.OpenInvoiceOfCustomersDA da = new SoldeNia.MODEL.DA.OpenInvoiceOfCustomersDA(); ;
+            SoldeNia.MODEL.DA.OpenInvoiceOfCustomersDA da = new SoldeNia.MODEL.DA.OpenInvoiceOfCustomersDA();
             return da.FindOpenInvoiceOfOneCustomer(CustomerId);
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.Pro_SellTypeDATA> FindAllPro_SellType(string Criteria)
         {
-            SoldeNia.MODEL.DA.Pro_SellTypeDA da = new SoldeNia.MODEL.DA.Pro_SellTypeDA(); ;
+            SoldeNia.MODEL.DA.Pro_SellTypeDA da = new SoldeNia.MODEL.DA.Pro_SellTypeDA();
             return da.FindAllPro_SellType(Criteria);
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.Pro_UOMDATA> FindAllPro_UOM()
         {
-            SoldeNia.MODEL.DA.Pro_UOMDA da = new SoldeNia.MODEL.DA.Pro_UOMDA(); ;
+            SoldeNia.MODEL.DA.Pro_UOMDA da = new SoldeNia.MODEL.DA.Pro_UOMDA();
             return da.FindAllPro_UOM();
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.Product_AnbarDATA> FindAllProduct_Anbar(string Criteria)
         {
-            SoldeNia.MODEL.DA.Product_AnbarDA da = new SoldeNia.MODEL.DA.Product_AnbarDA(); ;
+            SoldeNia.MODEL.DA.Product_AnbarDA da = new SoldeNia.MODEL.DA.Product_AnbarDA();
             return da.FindAllProduct_Anbar(Criteria);
         }
         [WebMethod]
         public decimal GetExistOfProduct(int AnbarId, int ProductId)
         {
-            SoldeNia.MODEL.DA.Product_AnbarDA da = new SoldeNia.MODEL.DA.Product_AnbarDA(); ;
+            SoldeNia.MODEL.DA.Product_AnbarDA da = new SoldeNia.MODEL.DA.Product_AnbarDA();
 
             decimal ret = da.GetExistOfProduct(AnbarId, ProductId);
             return ret;
@@ -753,19 +746,19 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.ProductCodesDATA> FindAllProductCodes(string Criteria)
         {
-            SoldeNia.MODEL.DA.ProductCodesDA da = new SoldeNia.MODEL.DA.ProductCodesDA(); ;
+            SoldeNia.MODEL.DA.ProductCodesDA da = new SoldeNia.MODEL.DA.ProductCodesDA();
             return da.FindAllProductCodes(Criteria);
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.ProductDATA> FindAllProduct(string Criteria)
         {
-            SoldeNia.MODEL.DA.ProductDA da = new SoldeNia.MODEL.DA.ProductDA(); ;
+            SoldeNia.MODEL.DA.ProductDA da = new SoldeNia.MODEL.DA.ProductDA();
             return da.FindAllProduct(Criteria);            
         }
         [WebMethod]
         public byte[] GetProductPictureById(int ProductId)
         {
-            SoldeNia.MODEL.DA.ProductDA da = new SoldeNia.MODEL.DA.ProductDA(); ;
+            SoldeNia.MODEL.DA.ProductDA da = new SoldeNia.MODEL.DA.ProductDA();
 
             byte[] ret = da.GetProductPictureById(ProductId);
             return ret;
@@ -773,7 +766,7 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.ProductEshantionDATA> FindAllProductEshantion(string Criteria)
         {
-            SoldeNia.MODEL.DA.ProductEshantionDA da = new SoldeNia.MODEL.DA.ProductEshantionDA(); ;
+            SoldeNia.MODEL.DA.ProductEshantionDA da = new SoldeNia.MODEL.DA.ProductEshantionDA();
             return da.FindAllProductEshantion(Criteria);
         }
         [WebMethod]
@@ -785,7 +778,7 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.ProductSubGroupDATA> FindAllProductSubGroup(string Criteria)
         {
-            SoldeNia.MODEL.DA.ProductSubGroupDA da = new SoldeNia.MODEL.DA.ProductSubGroupDA(); ;
+            SoldeNia.MODEL.DA.ProductSubGroupDA da = new SoldeNia.MODEL.DA.ProductSubGroupDA();
             return da.FindAllProductSubGroup(Criteria);
         }
         [WebMethod]
@@ -803,56 +796,55 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.SellTypeDATA> FindAllSellType()
         {
-            SoldeNia.MODEL.DA.SellTypeDA da = new SoldeNia.MODEL.DA.SellTypeDA(); ;
+            SoldeNia.MODEL.DA.SellTypeDA da = new SoldeNia.MODEL.DA.SellTypeDA();
             return da.FindAllSellType();
         }
         [WebMethod]
         public int GetSettingIdByName(string Setup1Name)
         {
-            SoldeNia.MODEL.DA.SoftwareSettingDA da = new SoldeNia.MODEL.DA.SoftwareSettingDA(); ;
+            SoldeNia.MODEL.DA.SoftwareSettingDA da = new SoldeNia.MODEL.DA.SoftwareSettingDA();
             return da.GetIdByName(Setup1Name);
         }
         [WebMethod]
         public bool GetSettingBoolByName(string Setup1Name)
         {
-            SoldeNia.MODEL.DA.SoftwareSettingDA da = new SoldeNia.MODEL.DA.SoftwareSettingDA(); ;
+            SoldeNia.MODEL.DA.SoftwareSettingDA da = new SoldeNia.MODEL.DA.SoftwareSettingDA();
             return da.GetBoolByName(Setup1Name);
         }
         [WebMethod]
         public decimal GetDecimalByName(string Setup1Name)
         {
-            SoldeNia.MODEL.DA.SoftwareSettingDA da = new SoldeNia.MODEL.DA.SoftwareSettingDA(); ;
+            SoldeNia.MODEL.DA.SoftwareSettingDA da = new SoldeNia.MODEL.DA.SoftwareSettingDA();
             return da.GetDecimalByName(Setup1Name);
         }
         [WebMethod]
         public string GetSettingByName(string Setup1Name)
         {
-            SoldeNia.MODEL.DA.SoftwareSettingDA da = new SoldeNia.MODEL.DA.SoftwareSettingDA(); ;
+            SoldeNia.MODEL.DA.SoftwareSettingDA da = new SoldeNia.MODEL.DA.SoftwareSettingDA();
             return da.GetStringByName(Setup1Name);
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.StatusDATA> FindAllStatus()
         {
-            SoldeNia.MODEL.DA.StatusDA da = new SoldeNia.MODEL.DA.StatusDA(); ;
+            SoldeNia.MODEL.DA.StatusDA da = new SoldeNia.MODEL.DA.StatusDA();
             return da.FindAllStatus();
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.UOMDATA> FindAllUOM()
         {
-            SoldeNia.MODEL.DA.UOMDA da = new SoldeNia.MODEL.DA.UOMDA(); ;
+            SoldeNia.MODEL.DA.UOMDA da = new SoldeNia.MODEL.DA.UOMDA();
             return da.FindAllUOM();
         }
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.UsersDATA> FindAllUsers()
         {
-            SoldeNia.MODEL.DA.UsersDA da = new SoldeNia.MODEL.DA.UsersDA(); ;
+            SoldeNia.MODEL.DA.UsersDA da = new SoldeNia.MODEL.DA.UsersDA();
             return da.FindAllUsers();
         }
         [WebMethod]
         public int InsertVisitorsLocations(int VisitorId, string SabtDate, string SabtTime, string Latitude, string Longitude)
         {
             int ret = 0;
-            string Err = "";
             try
             {
                 SoldeNia.MODEL.DA.CommonDA myCommonDA = new SoldeNia.MODEL.DA.CommonDA();
@@ -873,7 +865,6 @@ namespace SoldeNia
             }
             catch (Exception ex)
             {
-                Err = ex.Message;
                 throw;
             }
             return ret;
@@ -881,13 +872,13 @@ namespace SoldeNia
         [WebMethod]
         public System.Collections.Generic.List<SoldeNia.MODEL.DATA.VisitorsOfTabletDATA> FindAllVisitorsOfTablet(string Criteria)
         {
-            SoldeNia.MODEL.DA.VisitorsOfTabletDA da = new SoldeNia.MODEL.DA.VisitorsOfTabletDA(); ;
+            SoldeNia.MODEL.DA.VisitorsOfTabletDA da = new SoldeNia.MODEL.DA.VisitorsOfTabletDA();
             return da.FindAllVisitorsOfTablet(Criteria);
         }
         [WebMethod]
         public SoldeNia.MODEL.DATA.VisitorsOfTabletDATA FindVisitorsOfTablet(int VisitorId)
         {
-            SoldeNia.MODEL.DA.VisitorsOfTabletDA da = new SoldeNia.MODEL.DA.VisitorsOfTabletDA(); ;
+            SoldeNia.MODEL.DA.VisitorsOfTabletDA da = new SoldeNia.MODEL.DA.VisitorsOfTabletDA();
             return da.FindVisitorsOfTablet(VisitorId);
         }
     }
