@@ -58,13 +58,13 @@ namespace SoldeNia.MODEL.DA
             // Unparsable input throws here.
             myZeroNumber = myZeroNumber.Replace('/', '.');
 
-            decimal MyVal2Test = decimal.Parse(myZeroNumber);
+            decimal MyValue = decimal.Parse(myZeroNumber);
 
 
-            myZeroNumber = String.Format("{0:N6}", MyVal2Test);
+            myZeroNumber = String.Format("{0:N6}", MyValue);
 
 
-            if (MyVal2Test < 0)
+            if (MyValue < 0)
             {
                 // Some negative number patterns put the sign after the digits. This moves a
                 // trailing '-' to the front so the trimming below sees digits at the end.
@@ -73,7 +73,7 @@ namespace SoldeNia.MODEL.DA
             }
 
             // Zero returns before trimming, so the answer is "0" rather than an empty string.
-            if (MyVal2Test == 0)
+            if (MyValue == 0)
             {
                 return "0";
             }
@@ -197,99 +197,95 @@ namespace SoldeNia.MODEL.DA
             x = Convert.ToString(double.Parse(x));
 
             string Result = "", r, part;
-            string[] yekan = new string[11];
+            string[] ones = new string[11];
 
-            string[] dahgan = new string[11];
+            string[] teens = new string[11];
 
-            string[] sadgan = new string[11];
+            string[] tens = new string[11];
 
-            string[] basgan = new string[11];
+            string[] hundreds = new string[11];
 
-            yekan[0] = "صفر";
+            ones[0] = "صفر";
 
-            yekan[1] = "يك";
+            ones[1] = "يك";
 
-            yekan[2] = "دو";
+            ones[2] = "دو";
 
-            yekan[3] = "سه";
+            ones[3] = "سه";
 
-            yekan[4] = "چهار";
+            ones[4] = "چهار";
 
-            yekan[5] = "پنج";
+            ones[5] = "پنج";
 
-            yekan[6] = "شش";
+            ones[6] = "شش";
 
-            yekan[7] = "هفت";
+            ones[7] = "هفت";
 
-            yekan[8] = "هشت";
+            ones[8] = "هشت";
 
-            yekan[9] = "نه";
+            ones[9] = "نه";
 
-            dahgan[0] = "ده";
+            teens[0] = "ده";
 
-            dahgan[1] = "يازده";
+            teens[1] = "يازده";
 
-            dahgan[2] = "دوازده";
+            teens[2] = "دوازده";
 
-            dahgan[3] = "سيزده";
+            teens[3] = "سيزده";
 
-            dahgan[4] = "چهارده";
+            teens[4] = "چهارده";
 
-            dahgan[5] = "پانزده";
+            teens[5] = "پانزده";
 
-            dahgan[6] = "شانزده";
+            teens[6] = "شانزده";
 
-            dahgan[7] = "هفده";
+            teens[7] = "هفده";
 
-            dahgan[8] = "هجده";
+            teens[8] = "هجده";
 
-            dahgan[9] = "نوزده";
+            teens[9] = "نوزده";
 
-            sadgan[2] = "بيست";
+            tens[2] = "بيست";
 
-            sadgan[3] = "سي";
+            tens[3] = "سي";
 
-            sadgan[4] = "چهل";
+            tens[4] = "چهل";
 
-            sadgan[5] = "پنجاه";
+            tens[5] = "پنجاه";
 
-            sadgan[6] = "شصت";
+            tens[6] = "شصت";
 
-            sadgan[7] = "هفتاد";
+            tens[7] = "هفتاد";
 
-            sadgan[8] = "هشتاد";
+            tens[8] = "هشتاد";
 
-            sadgan[9] = "نود";
+            tens[9] = "نود";
 
-            basgan[1] = "يكصد";
+            hundreds[1] = "يكصد";
 
-            basgan[2] = "دويست";
+            hundreds[2] = "دويست";
 
-            basgan[3] = "سيصد";
+            hundreds[3] = "سيصد";
 
-            basgan[4] = "چهارصد";
+            hundreds[4] = "چهارصد";
 
-            basgan[5] = "پانصد";
+            hundreds[5] = "پانصد";
 
-            basgan[6] = "ششصد";
+            hundreds[6] = "ششصد";
 
-            basgan[7] = "هفتصد";
+            hundreds[7] = "هفتصد";
 
-            basgan[8] = "هشتصد";
+            hundreds[8] = "هشتصد";
 
-            basgan[9] = "نهصد";
+            hundreds[9] = "نهصد";
 
-            string bgan = "هزار";
+            string thousand = "هزار";
 
-            string bgan1 = "هزار";
+            string million = "ميليون";
 
-            string bgm = "ميليون";
+            string billion = "ميليارد";
 
-            string bgb = "ميليارد";
-
-            string bgb1 = "ميليارد";
-
-            string by4 = "تريليون";
+            string trillion = "تريليون";
 
             string Temp = x;
 
@@ -305,7 +301,7 @@ namespace SoldeNia.MODEL.DA
                     if (x != null && x != "")
                     {
 
-                        r = yekan[Convert.ToInt32(x)];
+                        r = ones[Convert.ToInt32(x)];
 
                     }
                     break;
@@ -320,14 +316,14 @@ namespace SoldeNia.MODEL.DA
                     }
                     if (Convert.ToDouble(Temp.Substring(0, 1)) > 1)
                     {
-                        r = sadgan[Convert.ToInt32(Temp.Substring(0, 1))] + r;
+                        r = tens[Convert.ToInt32(Temp.Substring(0, 1))] + r;
                     }
                     if (Convert.ToDouble(Temp.Substring(0, 1)) == 1)
                     {
 
                         // Numbers from 10 to 19 have their own words, so this replaces any units
                         // part built above.
-                        r = dahgan[Convert.ToInt32(Temp.Substring(Temp.Length - 1, 1))];
+                        r = teens[Convert.ToInt32(Temp.Substring(Temp.Length - 1, 1))];
                     }
                     break;
                 case 3:
@@ -342,8 +338,8 @@ namespace SoldeNia.MODEL.DA
                     }
 
                     // The hundreds word comes from the first digit. A three-digit number never
-                    // starts with 0, so basgan[0] is never read here.
-                    r = basgan[(int)(Math.Round(Convert.ToDouble(Temp.Substring(0, 1))))] + r;
+                    // starts with 0, so hundreds[0] is never read here.
+                    r = hundreds[(int)(Math.Round(Convert.ToDouble(Temp.Substring(0, 1))))] + r;
                     break;
                 case 4:
                     //چهار رقمی
@@ -356,7 +352,7 @@ namespace SoldeNia.MODEL.DA
                     }
                     part = Convert.ToString(Convert.ToDouble(Temp.Substring(0, 1)));
 
-                    r = GetFigures(part) + bgan + r;
+                    r = GetFigures(part) + thousand + r;
                     break;
                 case 5:
                     //هزارگان
@@ -369,7 +365,7 @@ namespace SoldeNia.MODEL.DA
                     }
 
                     part = Convert.ToString(Convert.ToDouble(Temp.Substring(0, 2)));
-                    r = GetFigures(part) + bgan + r;
+                    r = GetFigures(part) + thousand + r;
                     break;
                 case 6:
                     //هزار گان
@@ -386,12 +382,12 @@ namespace SoldeNia.MODEL.DA
 
                         part = Convert.ToString(Convert.ToDouble(Temp.Substring(0, 3)));
 
-                        r = GetFigures(part) + bgan + r;
+                        r = GetFigures(part) + thousand + r;
 
                     }
                     else
 
-                        r = basgan[(int)(Math.Round(Convert.ToDouble(Temp.Substring(0, 1))))] + " " + bgan1;
+                        r = hundreds[(int)(Math.Round(Convert.ToDouble(Temp.Substring(0, 1))))] + " " + thousand;
                     break;
                 case 7:
                     //1410065
@@ -406,7 +402,7 @@ namespace SoldeNia.MODEL.DA
                     }
                     part = Convert.ToString(Convert.ToDouble(Temp.Substring(0, 1)));
 
-                    r = GetFigures(part) + bgm + r;
+                    r = GetFigures(part) + million + r;
 
                     break;
                 case 8:
@@ -421,7 +417,7 @@ namespace SoldeNia.MODEL.DA
 
                     part = Convert.ToString(Convert.ToDouble(Temp.Substring(0, 2)));
 
-                    r = GetFigures(part) + bgm + r;
+                    r = GetFigures(part) + million + r;
                     break;
 
                 case 9:
@@ -435,7 +431,7 @@ namespace SoldeNia.MODEL.DA
                     }
                     part = Convert.ToString(Convert.ToDouble(Temp.Substring(0, 3)));
 
-                    r = GetFigures(part) + bgm + r;
+                    r = GetFigures(part) + million + r;
                     break;
                 case 10:
                     //میلیاردگان
@@ -450,7 +446,7 @@ namespace SoldeNia.MODEL.DA
                     }
                     part = Convert.ToString(Convert.ToDouble(Temp.Substring(0, 1)));
 
-                    r = GetFigures(part) + bgb + r;
+                    r = GetFigures(part) + billion + r;
                     break;
                 case 11:
                     //میلیاردگان
@@ -464,7 +460,7 @@ namespace SoldeNia.MODEL.DA
                     }
                     part = Convert.ToString(Convert.ToDouble(Temp.Substring(0, 2)));
 
-                    r = GetFigures(part) + bgb + r;
+                    r = GetFigures(part) + billion + r;
                     break;
 
                 case 12:
@@ -482,7 +478,7 @@ namespace SoldeNia.MODEL.DA
 
                     part = Convert.ToString(Convert.ToDouble(Temp.Substring(0, 3)));
 
-                    r = GetFigures(part) + bgb1 + r;
+                    r = GetFigures(part) + billion + r;
                     break;
                 case 13:
                     //تریلیونگانی
@@ -497,7 +493,7 @@ namespace SoldeNia.MODEL.DA
                     }
                     part = Convert.ToString(Convert.ToDouble(Temp.Substring(0, 1)));
 
-                    r = GetFigures(part) + by4 + r;
+                    r = GetFigures(part) + trillion + r;
 
                     break;
 
@@ -515,7 +511,7 @@ namespace SoldeNia.MODEL.DA
                     }
                     part = Convert.ToString(Convert.ToDouble(Temp.Substring(0, 2)));
 
-                    r = GetFigures(part) + by4 + r;
+                    r = GetFigures(part) + trillion + r;
 
                     break;
                 case 15:
@@ -532,7 +528,7 @@ namespace SoldeNia.MODEL.DA
                     }
                     part = Convert.ToString(Convert.ToDouble(Temp.Substring(0, 3)));
 
-                    r = GetFigures(part) + by4 + r;
+                    r = GetFigures(part) + trillion + r;
 
                     break;
 

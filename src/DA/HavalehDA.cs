@@ -26,7 +26,7 @@ namespace SoldeNia.MODEL.DA
 
         public int InsertFromAndroid(HavalehDATA myData)
         {
-            int InsertetdId = default(int);
+            int InsertedId = default(int);
             try
             {
 
@@ -39,7 +39,7 @@ namespace SoldeNia.MODEL.DA
                         "     (@CustomerId,@SanadId,@StatusId,@UserId,@InvoiceType,@InvoiceNumber,@InvoiceDate,@TotalProduct,@Description,@TasviehDate,@EndComment,@TimeUser) " +
                         "   select scope_identity() as InvoiceId ";
 
-                    InsertetdId = con.QuerySingle<int>(SQL, new
+                    InsertedId = con.QuerySingle<int>(SQL, new
                     {
                         CustomerId =0, 
 
@@ -80,7 +80,7 @@ namespace SoldeNia.MODEL.DA
 
                 throw;
             }
-            return InsertetdId;
+            return InsertedId;
         }
 
 

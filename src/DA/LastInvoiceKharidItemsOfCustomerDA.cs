@@ -28,7 +28,7 @@ namespace SoldeNia.MODEL.DA
 
 
 
-        public List<LastInvoiceKharidItemsOfCustomerDTO> FilldLastInvoiceKharidItemsOfCustomers(int InvoiceId)
+        public List<LastInvoiceKharidItemsOfCustomerDTO> FillLastInvoiceKharidItemsOfCustomers(int InvoiceId)
         {
             List<LastInvoiceKharidItemsOfCustomerDTO> Res = new List<LastInvoiceKharidItemsOfCustomerDTO>();
             try

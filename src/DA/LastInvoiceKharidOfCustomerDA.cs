@@ -61,7 +61,7 @@ namespace SoldeNia.MODEL.DA
         public List<LastInvoiceKharidOfCustomerDTO> FindLastInvoiceKharidOfCustomers(int VisitorId)
         {
 
-            LastInvoiceKharidItemsOfCustomerDA DA_LastInvoiceKharidItemsOfCustomer = new LastInvoiceKharidItemsOfCustomerDA();
+            LastInvoiceKharidItemsOfCustomerDA _LastInvoiceKharidItemsOfCustomerDA = new LastInvoiceKharidItemsOfCustomerDA();
 
             List<LastInvoiceKharidOfCustomerDTO> Res_Invoice = new List<LastInvoiceKharidOfCustomerDTO>();
 
@@ -108,7 +108,7 @@ namespace SoldeNia.MODEL.DA
 
             for (int k = 0; k < Res_Invoice.Count; k++)
             {
-                Res_Invoice[k].TheLastInvoiceKharidItemsOfCustomer = DA_LastInvoiceKharidItemsOfCustomer.FilldLastInvoiceKharidItemsOfCustomers(Res_Invoice[k].InvoiceId);
+                Res_Invoice[k].TheLastInvoiceKharidItemsOfCustomer = _LastInvoiceKharidItemsOfCustomerDA.FillLastInvoiceKharidItemsOfCustomers(Res_Invoice[k].InvoiceId);
             }
 
             return Res_Invoice;
@@ -125,7 +125,7 @@ namespace SoldeNia.MODEL.DA
         public List<LastInvoiceKharidOfCustomerDTO> FindLastInvoiceKharidOfOneCustomer(int CustomerId)
         {
 
-            LastInvoiceKharidItemsOfCustomerDA DA_LastInvoiceKharidItemsOfCustomer = new LastInvoiceKharidItemsOfCustomerDA();
+            LastInvoiceKharidItemsOfCustomerDA _LastInvoiceKharidItemsOfCustomerDA = new LastInvoiceKharidItemsOfCustomerDA();
 
             List<LastInvoiceKharidOfCustomerDTO> Res = new List<LastInvoiceKharidOfCustomerDTO>();
             try
@@ -155,7 +155,7 @@ namespace SoldeNia.MODEL.DA
 
             for (int i = 0; i < Res.Count; i++)
             {
-                Res[i].TheLastInvoiceKharidItemsOfCustomer = DA_LastInvoiceKharidItemsOfCustomer.FilldLastInvoiceKharidItemsOfCustomers(Res[i].InvoiceId);
+                Res[i].TheLastInvoiceKharidItemsOfCustomer = _LastInvoiceKharidItemsOfCustomerDA.FillLastInvoiceKharidItemsOfCustomers(Res[i].InvoiceId);
             }
 
             return Res;

@@ -20,7 +20,7 @@ namespace SoldeNia.MODEL.DA
         public int InsertNoSefareshCustomerByVisitor(NoSefareshCustomerByVisitorDATA myData)
         {
 
-            Int32 InsertetdId = default(Int32);
+            Int32 InsertedId = default(Int32);
 
 
             try
@@ -37,7 +37,7 @@ namespace SoldeNia.MODEL.DA
 
                         "   select scope_identity() as NoSefareshCustomerByVisitorId ";
 
-                    InsertetdId = con.QuerySingle<Int32>(SQL, new
+                    InsertedId = con.QuerySingle<Int32>(SQL, new
                     {
 
                         CustomerId = myData.CustomerId,
@@ -63,7 +63,7 @@ namespace SoldeNia.MODEL.DA
             {
                 throw;
             }
-            return InsertetdId;
+            return InsertedId;
         }
 
 

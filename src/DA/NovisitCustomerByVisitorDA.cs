@@ -21,7 +21,7 @@ namespace SoldeNia.MODEL.DA
         public int InsertNovisitCustomerByVisitor(NovisitCustomerByVisitorDATA myData)
         {
 
-            Int32 InsertetdId = default(Int32);
+            Int32 InsertedId = default(Int32);
 
 
             try
@@ -38,7 +38,7 @@ namespace SoldeNia.MODEL.DA
 
                         "   select scope_identity() as NoSefareshCustomerByVisitorId ";
 
-                    InsertetdId = con.QuerySingle<Int32>(SQL, new
+                    InsertedId = con.QuerySingle<Int32>(SQL, new
                     {
 
                         CustomerId = myData.CustomerId,
@@ -64,7 +64,7 @@ namespace SoldeNia.MODEL.DA
             {
                 throw;
             }
-            return InsertetdId;
+            return InsertedId;
         }
 
 

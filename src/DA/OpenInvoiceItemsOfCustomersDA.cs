@@ -18,7 +18,7 @@ namespace SoldeNia.MODEL.DA
             _ConSTR = ConfigurationManager.ConnectionStrings["MyConstring"].ConnectionString;
         }
 
-        public List<OpenInvoiceItemsOfCustomersDTO> FilldOpenInvoiceItemsOfCustomers(int InvoiceId)
+        public List<OpenInvoiceItemsOfCustomersDTO> FillOpenInvoiceItemsOfCustomers(int InvoiceId)
         {
             var OpenInvoiceItemsList = new List<OpenInvoiceItemsOfCustomersDTO>();
             try

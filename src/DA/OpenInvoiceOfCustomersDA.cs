@@ -98,7 +98,7 @@ namespace SoldeNia.MODEL.DA
 
             for (int i = 0; i < OpenInvoiceList.Count; i++)
             {
-                OpenInvoiceList[i].TheOpenInvoiceItemsOfCustomers = _OpenInvoiceItemsOfCustomersDA.FilldOpenInvoiceItemsOfCustomers(OpenInvoiceList[i].InvoiceId);
+                OpenInvoiceList[i].TheOpenInvoiceItemsOfCustomers = _OpenInvoiceItemsOfCustomersDA.FillOpenInvoiceItemsOfCustomers(OpenInvoiceList[i].InvoiceId);
             }
             return OpenInvoiceList;
         }
@@ -144,7 +144,7 @@ namespace SoldeNia.MODEL.DA
 
             for (int i = 0; i < OpenInvoiceList.Count; i++)
             {
-                OpenInvoiceList[i].TheOpenInvoiceItemsOfCustomers = _OpenInvoiceItemsOfCustomersDA.FilldOpenInvoiceItemsOfCustomers(OpenInvoiceList[i].InvoiceId);
+                OpenInvoiceList[i].TheOpenInvoiceItemsOfCustomers = _OpenInvoiceItemsOfCustomersDA.FillOpenInvoiceItemsOfCustomers(OpenInvoiceList[i].InvoiceId);
             }
             return OpenInvoiceList;
         }
@@ -180,7 +180,7 @@ namespace SoldeNia.MODEL.DA
 
             for (int i = 0; i < OpenInvoiceList.Count; i++)
             {
-                OpenInvoiceList[i].TheOpenInvoiceItemsOfCustomers = _OpenInvoiceItemsOfCustomersDA.FilldOpenInvoiceItemsOfCustomers(OpenInvoiceList[i].InvoiceId);
+                OpenInvoiceList[i].TheOpenInvoiceItemsOfCustomers = _OpenInvoiceItemsOfCustomersDA.FillOpenInvoiceItemsOfCustomers(OpenInvoiceList[i].InvoiceId);
             }
             return OpenInvoiceList;
         }

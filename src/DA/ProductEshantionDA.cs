@@ -22,7 +22,7 @@ namespace SoldeNia.MODEL.DA
         {
             var _ProductEshantionItemsDA=new ProductEshantionItemsDA();
            
-            var ProductMainGroupList = new List<ProductEshantionDATA>();
+            var ProductEshantionList = new List<ProductEshantionDATA>();
             try
             {
 
@@ -31,7 +31,7 @@ namespace SoldeNia.MODEL.DA
                     String query =
                         @"SELECT  ProductEshantionId,AnbarId,ProductId,Few  FROM   dbo.ProductEshantion " + Criteria;
 
-                    ProductMainGroupList = db.Query<ProductEshantionDATA>(query).ToList();
+                    ProductEshantionList = db.Query<ProductEshantionDATA>(query).ToList();
                 }
 
                 
@@ -40,14 +40,14 @@ namespace SoldeNia.MODEL.DA
             {
                 throw;
             }
-            for (int i = 0; i < ProductMainGroupList.Count; i++)
+            for (int i = 0; i < ProductEshantionList.Count; i++)
             {
              
-                ProductMainGroupList[i].TheProductEshantionItems =_ProductEshantionItemsDA.FindAllProductEshantionItems(ProductMainGroupList[i].ProductEshantionId);
+                ProductEshantionList[i].TheProductEshantionItems =_ProductEshantionItemsDA.FindAllProductEshantionItems(ProductEshantionList[i].ProductEshantionId);
                     
             }
 
-            return ProductMainGroupList;
+            return ProductEshantionList;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace SoldeNia.MODEL.DA
 
         public List<ProductEshantionItemsDATA> FindAllProductEshantionItems(int ProductEshantionId)
         {
-            var ProductMainGroupList = new List<ProductEshantionItemsDATA>();
+            var ProductEshantionItemsList = new List<ProductEshantionItemsDATA>();
             try
             {
 
@@ -30,7 +30,7 @@ namespace SoldeNia.MODEL.DA
                         @"SELECT  ProductEshantionItemsId,AnbarId,ProductId,Few  FROM   dbo.ProductEshantionItems " +
                         @" Where ProductEshantionId=@ProductEshantionId ";
 
-                    ProductMainGroupList = db.Query<ProductEshantionItemsDATA>(query, new { ProductEshantionId = ProductEshantionId }).ToList();
+                    ProductEshantionItemsList = db.Query<ProductEshantionItemsDATA>(query, new { ProductEshantionId = ProductEshantionId }).ToList();
                 }
 
                
@@ -40,7 +40,7 @@ namespace SoldeNia.MODEL.DA
                 throw;
             }
 
-            return ProductMainGroupList;
+            return ProductEshantionItemsList;
         }
     }
 }

@@ -60,7 +60,7 @@ namespace SoldeNia.MODEL.DATA
         decimal _Latitude;
         decimal _Longitude;
 
-        #region Propery
+        #region Properties
         public int CustomerId
         {
             get { return _CustomerId; }

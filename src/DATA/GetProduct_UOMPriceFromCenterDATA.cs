@@ -10,7 +10,7 @@ namespace SoldeNia.MODEL.DATA
         decimal _MasrafkonandehPrice;
         decimal _PercentDiscount;
 
-        #region Propery
+        #region Properties
         public int ProductId
         {
             get { return _ProductId; }

@@ -23,7 +23,7 @@ namespace SoldeNia.MODEL.DATA
         /// </summary>
         char _InvoiceType;
 
-        #region Propery
+        #region Properties
         public int HavalehId
         {
             get { return _HavalehId; }

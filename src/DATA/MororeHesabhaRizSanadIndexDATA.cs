@@ -10,7 +10,7 @@ namespace SoldeNia.MODEL.DATA
         int _InvoiceId;
         int _CheckId;
 
-        #region Propery
+        #region Properties
         public int SanadId
         {
             get { return _SanadId; }

@@ -18,7 +18,7 @@ namespace SoldeNia.MODEL.DATA
         DateTime _SabtDate;
         string _SabtTime;
 
-        #region Propery
+        #region Properties
         public int NoSefareshCustomerByVisitorId
         {
             get { return _NoSefareshCustomerByVisitorId; }

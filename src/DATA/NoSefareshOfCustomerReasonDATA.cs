@@ -8,7 +8,7 @@ namespace SoldeNia.MODEL.DATA
         int _NoSefareshOfCustomerReasonId;
         string _Reason;
 
-        #region Propery
+        #region Properties
         public int NoSefareshOfCustomerReasonId
         {
             get { return _NoSefareshOfCustomerReasonId; }

@@ -17,7 +17,7 @@ namespace SoldeNia.MODEL.DATA
         DateTime _SabtDate;
         string _SabtTime;
 
-        #region Propery
+        #region Properties
         public int NovisitCustomerByVisitorId
         {
             get { return _NovisitCustomerByVisitorId; }

@@ -8,7 +8,7 @@ namespace SoldeNia.MODEL.DATA
         int _NovisitOfCustomerReasonId;
         string _Reason;
 
-        #region Propery
+        #region Properties
         public int NovisitOfCustomerReasonId
         {
             get { return _NovisitOfCustomerReasonId; }

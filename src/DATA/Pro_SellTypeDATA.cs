@@ -10,7 +10,7 @@ namespace SoldeNia.MODEL.DATA
         int _SellTypeId;
         decimal _Price;
 
-        #region Propery
+        #region Properties
         public int Pro_SellTypeId
         {
             get { return _Pro_SellTypeId; }

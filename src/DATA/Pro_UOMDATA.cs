@@ -14,7 +14,7 @@ namespace SoldeNia.MODEL.DATA
         string _ProductCode;
         decimal _PercentDiscount;
 
-        #region Propertye
+        #region Properties
         public int Pro_UOMId
         {
             get { return _Pro_UOMId; }

@@ -11,7 +11,7 @@ namespace SoldeNia.MODEL.DATA
         int _AnbarId;
         string _ProductCode;
 
-        #region Propery
+        #region Properties
         public int ProductCodeId
         {
             get { return _ProductCodeId; }

@@ -14,7 +14,7 @@ namespace SoldeNia.MODEL.DATA
         int _Few;
         List<ProductEshantionItemsDATA> _theProductEshantionItems;
 
-        #region Propery
+        #region Properties
         public int ProductEshantionId
         {
             get { return _ProductEshantionId; }

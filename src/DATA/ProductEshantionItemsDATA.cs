@@ -11,7 +11,7 @@ namespace SoldeNia.MODEL.DATA
         int _ProductId;
         int _Few;
 
-        #region Propery
+        #region Properties
         public int ProductEshantionItemsId
         {
             get { return _ProductEshantionItemsId; }

@@ -10,7 +10,7 @@ namespace SoldeNia.MODEL.DATA
         int _AnbarId;
         decimal _Exist;
 
-        #region Propery
+        #region Properties
         public int Product_AnbarId
         {
             get { return _Product_AnbarId; }

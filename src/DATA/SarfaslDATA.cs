@@ -13,7 +13,7 @@ namespace SoldeNia.MODEL.DATA
         string _Tafzili_Code;
         string _Description;
 
-        #region Propery
+        #region Properties
         public int SarfaslId
         {
             get { return _SarfaslId; }

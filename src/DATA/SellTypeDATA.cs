@@ -8,7 +8,7 @@ namespace SoldeNia.MODEL.DATA
         int _SellTypeId;
         string _SellTypeName;
 
-        #region Propery
+        #region Properties
         public int SellTypeId
         {
             get { return _SellTypeId; }

@@ -8,7 +8,7 @@ namespace SoldeNia.MODEL.DATA
         int _StatusId;
         string _StatusName;
 
-        #region Propery
+        #region Properties
         public int StatusId
         {
             get { return _StatusId; }

@@ -11,7 +11,7 @@ namespace SoldeNia.MODEL.DATA
         bool _SuperVisor;
         bool _IsActive;
 
-        #region Propery
+        #region Properties
         public int UserId
         {
             get { return _UserId; }

@@ -14,7 +14,7 @@ namespace SoldeNia.MODEL.DATA
         decimal _Latitude;
         decimal _Longitude;
 
-        #region Propery
+        #region Properties
         public int VisitorsLocationsId
         {
             get { return _VisitorsLocationsId; }
